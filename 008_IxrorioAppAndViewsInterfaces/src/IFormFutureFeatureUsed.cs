@@ -1,0 +1,10 @@
+using Ixrorio.AppAndViews.Interfaces;
+
+namespace Ixrorio.AppAndViews.Interfaces
+{
+    public interface IFormFutureFeatureUsed
+    {
+        void ShowFutureFeatureForm();
+        OnLoadMessage LoadFile { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixrorio.AppAndViews.Interfaces
+{
+	public enum RationaleClipboardType
+	{
+		Note,
+		Node,
+		Branch
+	}
+}

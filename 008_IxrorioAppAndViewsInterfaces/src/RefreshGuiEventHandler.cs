@@ -1,0 +1,4 @@
+namespace Ixrorio.AppAndViews.Interfaces
+{
+	public delegate void RefreshGuiEventHandler(string title);
+}

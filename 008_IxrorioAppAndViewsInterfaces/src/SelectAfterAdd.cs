@@ -1,0 +1,8 @@
+namespace Ixrorio.AppAndViews.Interfaces
+{
+	public enum SelectAfterAdd
+	{
+		Yes,
+		No
+	}
+}

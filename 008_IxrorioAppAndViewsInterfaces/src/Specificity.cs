@@ -1,0 +1,10 @@
+namespace Ixrorio.AppAndViews.Interfaces
+{
+	public enum Specificity
+	{
+		Workspace,
+		Map,
+		Branch,
+		Box
+	}
+}

@@ -1,0 +1,9 @@
+namespace Ixrorio.AppAndViews.Interfaces
+{
+	public enum Stable
+	{
+		MapNode,
+		EffectiveRoot,
+		Selection
+	}
+}

@@ -1,0 +1,7 @@
+namespace Ixrorio.SimpleModel.Interfaces
+{
+    public interface IFlavorFactory
+    {
+        IFlavor Create(INode node, NodeFlavor flavor);
+    }
+}

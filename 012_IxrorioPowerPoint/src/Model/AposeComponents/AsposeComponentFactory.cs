@@ -1,0 +1,17 @@
+namespace Ixrorio.PowerPoint.Model.AposeComponents
+{
+    /// <summary>
+    /// Aspose components implementation of component factory..
+    /// </summary>
+    public class AsposeComponentFactory : ComponentFactory
+    {
+        /// <summary>
+        /// Creates the presentation.
+        /// </summary>
+        /// <returns></returns>
+        public override IPresentationComponent CreatePresentation()
+        {
+            return new AsposePresentationAdapter();
+        }
+    }
+}

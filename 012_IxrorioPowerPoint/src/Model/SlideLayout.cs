@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using Aspose.Slides;
+using Ixrorio.PowerPoint.Controller;
+using Size=System.Drawing.Size;
+
+namespace Ixrorio.PowerPoint.Model
+{
+    public enum SlideLayout
+    {
+        ContentOnly,
+        TitleAndContent,
+        ContentLeft,
+        ContentRight
+    }
+}

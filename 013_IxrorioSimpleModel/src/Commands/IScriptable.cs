@@ -1,0 +1,7 @@
+namespace Ixrorio.SimpleModel.Commands
+{
+	public interface IScriptable
+	{
+		string Script {get; set;}
+	}
+}

@@ -1,0 +1,3 @@
+namespace Ixrorio.TemplateConverter {
+	public delegate void PropertiesUpdatedHandler ();
+}
