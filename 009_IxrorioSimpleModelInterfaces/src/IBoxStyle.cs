@@ -5,7 +5,13 @@ namespace Ixrorio.SimpleModel.Interfaces
     public enum OutlineStyle
     {
         RoundedRectangle,
-        Rectangle
+        Rectangle,
+        Round = RoundedRectangle,
+        Curved = RoundedRectangle,
+        Unfilled = RoundedRectangle,
+        Flat = Rectangle,
+        RightAngled = Rectangle,
+        PlainEdge = Rectangle
     }
 
     /// <summary>

@@ -4,14 +4,23 @@ namespace Ixrorio.SimpleModel.Interfaces
 {
     public enum EdgePointer {  
         None, 
-        Arrow 
+        Arrow,
+        Empty = None,
+        Pointer = Arrow,
+        Triangle_Hollow = Arrow
     };
 
     public enum EdgeLayout { 
         Straight, 
         Bezier, 
         SquarePipe, 
-        RoundPipe 
+        RoundPipe,
+        StraightAtPoints = Straight,
+        Curves = Bezier,
+        Angled = SquarePipe,
+        Vertical = SquarePipe,
+        StraightPerpendicular = SquarePipe,
+        Forked = RoundPipe
     };
 
     /// <summary>

@@ -6,7 +6,16 @@ namespace Ixrorio.SimpleModel.Interfaces
     {
         MapNode,
         Custom,
-        Note
+        Note,
+        RolePlayMap,
+        Root = MapNode,
+        FSNote = Note,
+        Annotation = Note,
+        Footer = Note,
+        FirstLevelSupportStmt = Custom,
+        Default = Custom,
+        Plain = Custom,
+        CustomType = Custom
     }
 
     public enum Rating
@@ -20,7 +29,9 @@ namespace Ixrorio.SimpleModel.Interfaces
         Weak,
         Decision,
         Approved,
-        Recommended
+        Recommended,
+        None = Unrated,
+        Undefined = Unrated
     }
 
     public interface IFlavor
