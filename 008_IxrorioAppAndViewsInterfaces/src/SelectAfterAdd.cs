@@ -3,6 +3,7 @@ namespace Ixrorio.AppAndViews.Interfaces
 	public enum SelectAfterAdd
 	{
 		Yes,
-		No
+		No,
+		INEDIT
 	}
 }

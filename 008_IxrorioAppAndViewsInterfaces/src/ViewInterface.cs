@@ -148,6 +148,8 @@ namespace Ixrorio.AppAndViews.Interfaces
     {
         Load_Yes,
         Load_No,
-        ErrorEncountered
+        ErrorEncountered,
+        NoMessage,
+        Ok = NoMessage
     }
 }

@@ -5,7 +5,7 @@
  * reads it, indented by SetIndent levels.
  */
 using System.Collections.Generic;
-using System.Text;
+using Ixrorio.AppAndViews;
 using Ixrorio.SimpleModel.Interfaces;
 
 namespace Ixrorio.SimpleModel
@@ -56,26 +56,8 @@ namespace Ixrorio.SimpleModel
         /// <summary>Adds a text parameter, quoted and escaped.</summary>
         public ContentLine Q(string value)
         {
-            parameters.Add(Quote(value));
+            parameters.Add(Constants.QuoteText(value ?? string.Empty));
             return this;
-        }
-
-        public static string Quote(string value)
-        {
-            StringBuilder sb = new StringBuilder("\"");
-            foreach (char ch in value ?? string.Empty)
-            {
-                switch (ch)
-                {
-                    case '\\': sb.Append("\\\\"); break;
-                    case '"': sb.Append("\\\""); break;
-                    case '\n': sb.Append("\\n"); break;
-                    case '\r': sb.Append("\\r"); break;
-                    case '\t': sb.Append("\\t"); break;
-                    default: sb.Append(ch); break;
-                }
-            }
-            return sb.Append('"').ToString();
         }
 
         public LineType LineType { get { return lineType; } }

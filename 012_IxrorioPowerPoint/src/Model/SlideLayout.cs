@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using Aspose.Slides;
-using Ixrorio.PowerPoint.Controller;
 using Size=System.Drawing.Size;
 
 namespace Ixrorio.PowerPoint.Model
@@ -11,6 +10,7 @@ namespace Ixrorio.PowerPoint.Model
         ContentOnly,
         TitleAndContent,
         ContentLeft,
-        ContentRight
+        ContentRight,
+        NoTitle = ContentOnly
     }
 }

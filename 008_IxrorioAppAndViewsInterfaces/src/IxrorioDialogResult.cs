@@ -1,0 +1,25 @@
+namespace Ixrorio.AppAndViews.Interfaces
+{
+    /// <summary>
+    /// What the user answered in one of the program's dialogs.
+    /// </summary>
+    public enum IxrorioDialogResult
+    {
+        None,
+        OK,
+        Yes,
+        No,
+        Save,
+        Ignore,
+        AcceptedParameters,
+        UserCancelled,
+        Cancel = UserCancelled
+    }
+
+    /// <summary>
+    /// One of the program's message dialogs.
+    /// </summary>
+    public interface IIxrorioDialog
+    {
+    }
+}
