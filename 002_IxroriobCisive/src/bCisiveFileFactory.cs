@@ -4,7 +4,6 @@ using Ixrorio.App;
 using Ixrorio.Fern;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.SimpleModel;
-using Ixrorio.Fern.Light;
 using Microsoft.VisualBasic;
 
 namespace Ixrorio.bCisive {

@@ -63,6 +63,9 @@ namespace Ixrorio.Licensing
         public string ApplicationVersion { get; set; }
         public string ActivatedLicenseDirectory { get; set; }
         public string ActivationUrl { get; set; }
+
+        /// <summary>True once a licence has been activated; the licence service must issue it.</summary>
+        public bool IsActivated { get; private set; }
     }
 }
 
