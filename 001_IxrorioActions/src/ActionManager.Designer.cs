@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
-using Ixrorio.AppAndViews.Properties;
 using Ixrorio.Fern;
 using Ixrorio.SimpleModel;
 using Ixrorio.SimpleModel.Interfaces;

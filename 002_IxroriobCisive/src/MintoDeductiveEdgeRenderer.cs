@@ -3,10 +3,8 @@
  * the base renderer's parent-arrow behaviour.
  */
 using System.Windows.Forms;
-using Ixrorio.GUI.Actions;
 using Ixrorio.Actions;
 using Ixrorio.Fern;
-using Ixrorio.Fern.CEO;
 
 namespace Ixrorio.bCisive
 {

@@ -33,8 +33,8 @@ namespace Ixrorio.bCisive {
                     
                 }else {
                 	bool v = IsVertical(o);
-                	start = GetControlPoints(edge.FromPoint, edge.ToPoint, edge,v);
-                    end = GetControlPoints(edge.ToPoint, edge.FromPoint, edge,v);
+                	start = GetControlPoints(edge.FromPoint, edge.ToPoint, edge,!v);
+                    end = GetControlPoints(edge.ToPoint, edge.FromPoint, edge,!v);
                 }
                 IEdgeStyle style = edge.To.Abstraction.Flavor.EdgeStyle;
                 
@@ -78,7 +78,7 @@ namespace Ixrorio.bCisive {
                     int p = 6;
                     int q = 40;
                     int q2 = 15;
-                    if (edge.From.Orientation == NodeOrientation.RightToLeft) {
+                    if (edge.From.Orientation == NodeOrientation.BottomToTop) {
                         firstPoint = from.BottomLeft;
                         lastPoint = last.BottomRight;
                         firstPoint.Offset(-p, p);
@@ -86,7 +86,7 @@ namespace Ixrorio.bCisive {
                         firstConnect = new Point(firstPoint.X, firstPoint.Y - q);
                         lastConnect = new Point(lastPoint.X, lastPoint.Y - q);
                     }
-                    else if (edge.From.Orientation == NodeOrientation.TopToBottom) {
+                    else if (edge.From.Orientation == NodeOrientation.LeftToRight) {
                         firstPoint = from.TopLeft;
                         lastPoint = last.BottomLeft;
                         firstPoint.Offset(-p, -p);
@@ -94,7 +94,7 @@ namespace Ixrorio.bCisive {
                         firstConnect = new Point(firstPoint.X + q, firstPoint.Y);
                         lastConnect = new Point(lastPoint.X + q, lastPoint.Y);
                     }
-                    else if (edge.From.Orientation == NodeOrientation.BottomToTop) {
+                    else if (edge.From.Orientation == NodeOrientation.RightToLeft) {
                         firstPoint = from.TopRight;
                         lastPoint = last.BottomRight;
                         firstPoint.Offset(p, -p);
@@ -116,19 +116,19 @@ namespace Ixrorio.bCisive {
 
                     GraphicsPath path = new GraphicsPath();
                     if (edge.From.Abstraction.Flavor.BoxStyle.Outline == OutlineStyle.Curved) {
-                        if (edge.From.Orientation == NodeOrientation.RightToLeft) {
+                        if (edge.From.Orientation == NodeOrientation.BottomToTop) {
                             Point connect = new Point(firstPoint.X, firstPoint.Y - q2);
                             path.AddLine(firstConnect, connect);
                             path.AddArc(firstPoint.X, firstPoint.Y - q2 - q2, q2 + q2, q2 + q2, 180, -90f);
                             firstPoint.Offset(q2, 0);
                         }
-                        else if (edge.From.Orientation == NodeOrientation.BottomToTop) {
+                        else if (edge.From.Orientation == NodeOrientation.RightToLeft) {
                             Point connect = new Point(firstPoint.X - q2, firstPoint.Y);
                             path.AddLine(firstConnect, connect);
                             path.AddArc(firstPoint.X - q2 - q2, firstPoint.Y, q2 + q2, q2 + q2, -90f, 90f);
                             firstPoint.Offset(0, q2);
                         }
-                        else if (edge.From.Orientation == NodeOrientation.TopToBottom) {
+                        else if (edge.From.Orientation == NodeOrientation.LeftToRight) {
                             Point connect = new Point(firstPoint.X + q2, firstPoint.Y);
                             path.AddLine(firstConnect, connect);
                             path.AddArc(firstPoint.X, firstPoint.Y, q2 + q2, q2 + q2, -90, -90f);
@@ -146,19 +146,19 @@ namespace Ixrorio.bCisive {
                     }
 
                     if (last.Controller.Abstraction.Flavor.BoxStyle.Outline == OutlineStyle.Curved) {
-                        if (edge.From.Orientation == NodeOrientation.RightToLeft) {
+                        if (edge.From.Orientation == NodeOrientation.BottomToTop) {
                             Point connect = new Point(lastPoint.X - q2, lastPoint.Y);
                             path.AddLine(firstPoint, connect);
                             path.AddArc(lastPoint.X - q2 - q2, lastPoint.Y - q2 - q2, q2 + q2, q2 + q2, 90, -90f);
                             lastPoint.Offset(0, -q2);
                         }
-                        else if (edge.From.Orientation == NodeOrientation.BottomToTop) {
+                        else if (edge.From.Orientation == NodeOrientation.RightToLeft) {
                             Point connect = new Point(lastPoint.X, lastPoint.Y - q2);
                             path.AddLine(firstPoint, connect);
                             path.AddArc(lastPoint.X - q2 - q2, lastPoint.Y - q2 - q2, q2 + q2, q2 + q2, 0f, 90f);
                             lastPoint.Offset(-q2, 0);
                         }
-                        else if (edge.From.Orientation == NodeOrientation.TopToBottom) {
+                        else if (edge.From.Orientation == NodeOrientation.LeftToRight) {
                             Point connect = new Point(lastPoint.X, lastPoint.Y - q2);
                             path.AddLine(firstPoint, connect);
                             path.AddArc(lastPoint.X, lastPoint.Y - q2 - q2, q2 + q2, q2 + q2, 180, -90f);

@@ -5,6 +5,8 @@ namespace Ixrorio.AppAndViews.Interfaces
 		Workspace,
 		Map,
 		Branch,
-		Box
+		Box,
+		Node = Branch,
+		MapRoot = Map
 	}
 }

@@ -4,6 +4,7 @@ namespace Ixrorio.AppAndViews.Interfaces
 	{
 		MapNode,
 		EffectiveRoot,
-		Selection
+		Selection,
+		Panel
 	}
 }

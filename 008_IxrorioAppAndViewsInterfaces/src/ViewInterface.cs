@@ -141,7 +141,8 @@ namespace Ixrorio.AppAndViews.Interfaces
     {
         Node,
         Branch,
-        Level
+        Level,
+        Minimal
     }
 
     public enum OnLoadMessage
