@@ -7,24 +7,25 @@ using Ixrorio.AppAndViews.Interfaces;
 
 namespace Ixrorio.Views.Fern
 {
-    /// <summary>The paper of the print: size, margins and orientation.</summary>
+    /// <summary>
+    /// The paper of the print: size, margins and orientation (kept here, as a printer's page
+    /// settings can only be read with a printer installed).
+    /// </summary>
     public class PageSettingsWrapper : IPageSettingsWrapper
     {
-        private PageSettings settings = new PageSettings();
+        private Size paper = new Size(850, 1100);
 
-        public Margins Margins
+        public PageSettingsWrapper()
         {
-            get { return settings.Margins; }
-            set { settings.Margins = value; }
+            Margins = new Margins(100, 100, 100, 100);
         }
+
+        public Margins Margins { get; set; }
+        public bool Landscape { get; set; }
 
         public Rectangle Bounds
         {
-            get
-            {
-                Size paper = new Size(settings.PaperSize.Width, settings.PaperSize.Height);
-                return Landscape ? new Rectangle(0, 0, paper.Height, paper.Width) : new Rectangle(Point.Empty, paper);
-            }
+            get { return Landscape ? new Rectangle(0, 0, paper.Height, paper.Width) : new Rectangle(Point.Empty, paper); }
         }
 
         public Rectangle MarginBounds
@@ -36,16 +37,16 @@ namespace Ixrorio.Views.Fern
             }
         }
 
-        public bool Landscape
-        {
-            get { return settings.Landscape; }
-            set { settings.Landscape = value; }
-        }
-
+        /// <summary>The page settings of the printer, made from these and read back into them.</summary>
         public PageSettings RawPageSettings
         {
-            get { return settings; }
-            set { settings = value; }
+            get { return new PageSettings { Landscape = Landscape, Margins = Margins }; }
+            set
+            {
+                Landscape = value.Landscape;
+                Margins = value.Margins;
+                paper = new Size(value.PaperSize.Width, value.PaperSize.Height);
+            }
         }
     }
 

@@ -3,7 +3,8 @@ using System.Configuration;
 namespace Ixrorio.AppAndViews.Interfaces.Properties
 {
     /// <summary>
-    /// Application settings of the interfaces part: the address of the upload service, set in
+    /// Application settings of the interfaces part: the address of the upload service and the
+    /// spelling dictionary, set in
     /// the program's configuration file (app.config).
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase
@@ -20,6 +21,13 @@ namespace Ixrorio.AppAndViews.Interfaces.Properties
         public string IApp_Bickr_BickrAPI
         {
             get { return (string)this["IApp_Bickr_BickrAPI"]; }
+        }
+
+        /// <summary>The word list the spelling check uses, one word a line.</summary>
+        [ApplicationScopedSetting]
+        public string SpellingDictionary
+        {
+            get { return (string)this["SpellingDictionary"]; }
         }
     }
 }

@@ -1,4 +1,7 @@
+using System;
+using System.Windows.Forms;
 using DesignByContract;
+using Ixrorio.Licensing.localhost;
 
 namespace Ixrorio.Licensing
 {
@@ -69,6 +72,39 @@ namespace Ixrorio.Licensing
     }
 }
 
+namespace Ixrorio.Licensing
+{
+    /// <summary>
+    /// Asks the licence service which version of the program is the latest and tells the user
+    /// when a newer one is out (and, when asked to, also when this one is the latest).
+    /// </summary>
+    public static class LatestVersionCheckerService
+    {
+        /// <summary>Tell the user also when this version is the latest.</summary>
+        public const int SHOW_IF_LATEST = 1;
+
+        /// <summary>Checks the version; quiet leaves failures to reach the service unreported.</summary>
+        public static void Check(int show, bool quiet)
+        {
+            string latest;
+            try
+            {
+                latest = new LicServicesProxy(LicConstants.ActivationServerUrl).CheckLatestVersion(Application.ProductVersion);
+            }
+            catch (Exception e)
+            {
+                if (!quiet)
+                    MessageBox.Show(LicensingMessages.ERROR_UNABLE_TO_CONNECT_TO_INTERNETFormat(e.Message), Application.ProductName);
+                return;
+            }
+            if (new Version(latest) > new Version(Application.ProductVersion))
+                MessageBox.Show("Version " + latest + " is available.", Application.ProductName);
+            else if (show == SHOW_IF_LATEST)
+                MessageBox.Show("This version (" + Application.ProductVersion + ") is the latest.", Application.ProductName);
+        }
+    }
+}
+
 namespace Ixrorio.Licensing.Properties
 {
     using System.Configuration;
@@ -103,5 +139,21 @@ namespace Ixrorio.Licensing.localhost
     [System.Xml.Serialization.XmlType(Namespace = "http://tempuri.org/")]
     public class CustomerLogin
     {
+    }
+
+    /// <summary>The client of the licence service (SOAP), at the address of the settings.</summary>
+    [System.Web.Services.WebServiceBinding(Name = "LicServicesSoap", Namespace = "http://tempuri.org/")]
+    public class LicServicesProxy : System.Web.Services.Protocols.SoapHttpClientProtocol
+    {
+        public LicServicesProxy(string url)
+        {
+            Url = url;
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethod("http://tempuri.org/CheckLatestVersion", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public string CheckLatestVersion(string version)
+        {
+            return (string)Invoke("CheckLatestVersion", new object[] { version })[0];
+        }
     }
 }
