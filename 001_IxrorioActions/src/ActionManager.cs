@@ -335,7 +335,7 @@ namespace Ixrorio.Actions
             IFileDialogMgmt dialogs = App.InstanceServices.Dialogs;
             IUserPreferences preferences = App.InstanceManager.UserPreferences;
             dialogs.ShowFileOpenImageDialog(preferences.DefaultImageDir, string.Empty);
-            if (dialogs.LastDialogResult != IxrorioDialogResult.OK)
+            if (dialogs.LastDialogResult != IxrorioDialogResult.AcceptedParameters)
                 return null;
             preferences.DefaultImageDir = dialogs.LastDirectory;
             return new EmbeddableImage(dialogs.LastPath);

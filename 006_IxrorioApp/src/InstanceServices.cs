@@ -2,7 +2,6 @@ using System;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using Ixrorio.AppAndViews.Interfaces;
-using Ixrorio.UICommands;
 using Ixrorio.DocumentFiler;
 using System.IO;
 using Ixrorio.AppAndViews;
@@ -31,6 +30,7 @@ namespace Ixrorio.App
 			this.extGui = gui;
 			this.extDialogs = fileDialogMgmt;
 			DocumentTypeName = type;
+			FileExtension = DocumentType.FileExtension;
 			UntitledFilename = LocalizedString.Untitled;
 			OpenFileFilter = DocumentType.OpenFileFilter;
 			SaveFileFilter = LocalizedString.SaveFileFilterFormat (DocumentType.Title,
@@ -201,6 +201,7 @@ namespace Ixrorio.App
 					title += Constants.ProductModifiers;
 					if (EditionManager.IsReader)
 						title += " (Reader version)";
+				title += "]";
 					if (IsDirty)
 						title += Constants.TITLE_MODIFIED;
 				}

@@ -84,6 +84,9 @@ namespace Ixrorio.App
         public IRegister<IFactoryForView> RegistryViewFactories { get { return viewFactories; } }
         public IEssayView EssayView { get; set; }
 
+        /// <summary>What the map views of this app's document type draw with.</summary>
+        public Ixrorio.Views.Fern.IFernViewParts ViewParts { get; set; }
+
         /// <summary>The text outline of the output panel, set by the window that shows it.</summary>
         public ITextView TextView { get; set; }
 

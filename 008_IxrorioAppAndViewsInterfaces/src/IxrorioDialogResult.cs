@@ -1,13 +1,14 @@
 namespace Ixrorio.AppAndViews.Interfaces
 {
     /// <summary>
-    /// What the user answered in one of the program's dialogs.
+    /// What the user answered in one of the program's dialogs (OK and Yes are the same
+    /// agreement).
     /// </summary>
     public enum IxrorioDialogResult
     {
         None,
         OK,
-        Yes,
+        Yes = OK,
         No,
         Save,
         Ignore,

@@ -96,8 +96,8 @@ namespace DevComponents.DotNetBar
 			help.Text = "Help";
 			back.Click += delegate { NavigateBack(); };
 			next.Click += delegate { NavigateNext(); };
-			finish.Click += delegate { Raise(FinishButtonClick); };
-			cancel.Click += delegate { Raise(CancelButtonClick); };
+			finish.Click += delegate { if (Raise(FinishButtonClick)) End(DialogResult.OK); };
+			cancel.Click += delegate { if (Raise(CancelButtonClick)) End(DialogResult.Cancel); };
 			help.Click += delegate { Raise(HelpButtonClick); };
 			Controls.AddRange(new Control[] { back, next, finish, cancel, help });
 			pages.Changed += delegate
@@ -230,6 +230,14 @@ namespace DevComponents.DotNetBar
 			int index = SelectedIndex + step;
 			if (index >= 0 && index < pages.Count)
 				SelectedPage = pages[index];
+		}
+
+		/// <summary>A finish or cancel that no handler stopped ends the dialog the wizard is on.</summary>
+		private void End(DialogResult result)
+		{
+			Form form = FindForm();
+			if (form != null && form.Modal)
+				form.DialogResult = result;
 		}
 
 		/// <summary>Raises a cancellable event; false when a handler cancelled it.</summary>

@@ -7,7 +7,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevComponents.DotNetBar;
-using Ixrorio.GUI.Actions;
 using System.Drawing;
 using Ixrorio.Fern;
 

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Ixrorio.Fern.CEO;
 
 namespace Ixrorio.bCisive.Gui
 {

@@ -48,11 +48,20 @@ namespace Ixrorio.AppAndViews.Interfaces.Bickr
     [XmlType(Namespace = "BickrAPI")]
     public class EmailFromHive
     {
+        public string uploadedBy;
+        public string message;
+        public string linkMessage;
+        public string emailAddress;
+        public string senderName;
+        public string link;
+        public string hiveLink;
+        public string recipients;
     }
 
     [XmlType(Namespace = "BickrAPI")]
     public class EmailFromHiveResponse
     {
+        public string EmailFromHiveResult;
     }
 
     public class EmailFromHiveCompletedEventArgs : AsyncCompletedEventArgs
@@ -138,11 +147,17 @@ namespace Ixrorio.AppAndViews.Interfaces.Bickr
     [XmlType(Namespace = "BickrAPI")]
     public class UploadToHive
     {
+        public string fileName;
+        public string base64Data;
+        public string uploadedBy;
+        public bool isPrivate;
+        public string password;
     }
 
     [XmlType(Namespace = "BickrAPI")]
     public class UploadToHiveResponse
     {
+        public string UploadToHiveResult;
     }
 
     public class UploadToHiveCompletedEventArgs : AsyncCompletedEventArgs

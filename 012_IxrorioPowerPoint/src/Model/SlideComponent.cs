@@ -13,7 +13,8 @@ namespace Ixrorio.PowerPoint.Model
     public enum TextOutlineStyle
     {
         Numbered,
-        Bullets
+        Bullets,
+        NumberedList = Numbered
     }
 
     public delegate void SlideEventHandler(object sender, SlideEventArgs args);

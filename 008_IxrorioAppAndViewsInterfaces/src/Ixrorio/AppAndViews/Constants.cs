@@ -122,7 +122,7 @@ namespace Ixrorio.AppAndViews
 		public static readonly string CommonApplicationDataDirectory = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + PRODUCT_NAME + "\\";
 		public static readonly string UserApplicationDataDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\" + PRODUCT_NAME + "\\";
 		public static readonly string DIR_STARTUP = dir_StartUp;
-		public static readonly string DIR_RESOURCES = DIR_STARTUP + RESOURCEFOLDER;
+		public static readonly string DIR_RESOURCES = DIR_STARTUP + @"\" + RESOURCEFOLDER;
 		public static readonly string DIR_DEVEL = dir_Devel;
 		public static readonly string DIR_STARTUP_HELP_SCREEN = GetLocalizedResourcePath("BasePath.txt");
 		public static readonly string PATH_TEXT_OUTLINE_MAP_SELECTED = GetLocalizedResourceFilePath("TextOutline_MapSelected.htm");

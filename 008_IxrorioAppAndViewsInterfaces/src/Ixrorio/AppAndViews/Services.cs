@@ -80,5 +80,30 @@ namespace Ixrorio.AppAndViews
         {
             get { return (Control.ModifierKeys & Keys.Control) != 0; }
         }
+
+        /// <summary>
+        /// Uploads a map bundle to the upload service; the answer holds its links:
+        /// "map link#folder link", and for a private map also "#message for its readers#revision".
+        /// </summary>
+        public static string UploadToHive(string fileName, string base64Data, string uploadedBy, bool isPrivate, string password)
+        {
+            Interfaces.Bickr.UploadToHive request = new Interfaces.Bickr.UploadToHive
+            {
+                fileName = fileName, base64Data = base64Data, uploadedBy = uploadedBy, isPrivate = isPrivate, password = password
+            };
+            return new Interfaces.Bickr.BickrAPI().UploadToHive(request).UploadToHiveResult;
+        }
+
+        /// <summary>Has the upload service mail the links of an uploaded map; empty when sent, else why not.</summary>
+        public static string EmailHiveLink(string uploadedBy, string message, string linkMessage, string emailAddress,
+            string senderName, string link, string hiveLink, string recipients)
+        {
+            Interfaces.Bickr.EmailFromHive request = new Interfaces.Bickr.EmailFromHive
+            {
+                uploadedBy = uploadedBy, message = message, linkMessage = linkMessage, emailAddress = emailAddress,
+                senderName = senderName, link = link, hiveLink = hiveLink, recipients = recipients
+            };
+            return new Interfaces.Bickr.BickrAPI().EmailFromHive(request).EmailFromHiveResult ?? string.Empty;
+        }
     }
 }

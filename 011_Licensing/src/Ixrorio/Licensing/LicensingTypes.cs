@@ -69,6 +69,17 @@ namespace Ixrorio.Licensing
 
         /// <summary>True once a licence has been activated; the licence service must issue it.</summary>
         public bool IsActivated { get; private set; }
+
+        /// <summary>Keeps the licence the licence service issued; false when it issued none.</summary>
+        public bool Activate(string licenceString)
+        {
+            if (string.IsNullOrEmpty(licenceString))
+                return false;
+            System.IO.Directory.CreateDirectory(ActivatedLicenseDirectory);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(ActivatedLicenseDirectory, "Licence.xml"), licenceString);
+            IsActivated = true;
+            return true;
+        }
     }
 }
 
@@ -148,6 +159,12 @@ namespace Ixrorio.Licensing.localhost
         public LicServicesProxy(string url)
         {
             Url = url;
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethod("http://tempuri.org/ActivateNew", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]
+        public ActivationStatus ActivateNew(string licenceKey, string version)
+        {
+            return (ActivationStatus)Invoke("ActivateNew", new object[] { licenceKey, version })[0];
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethod("http://tempuri.org/CheckLatestVersion", RequestNamespace = "http://tempuri.org/", ResponseNamespace = "http://tempuri.org/")]

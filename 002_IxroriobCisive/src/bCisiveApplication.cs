@@ -1,0 +1,70 @@
+/*
+ * The bCisive program: one application whose windows each hold a document (a workspace of maps).
+ * Initialize registers the document type (its boxes, files, templates and window) with the
+ * instance manager; Run opens the recovered documents, else a window per file named on the
+ * command line, else an empty one, and returns when the last window closes.
+ */
+using System.Windows.Forms;
+using Microsoft.VisualBasic.ApplicationServices;
+using Ixrorio.App;
+using Ixrorio.AppAndViews;
+using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.GUI;
+
+namespace Ixrorio.bCisive.GUI
+{
+	public class bCisiveApplication : WindowsFormsApplicationBase
+	{
+		/// <summary>The document type of bCisive, also the name of its resource folder.</summary>
+		public const string DocumentTypeName = "bCisive";
+
+		private static bCisiveApplication instance;
+		private InstanceManager manager;
+		private string[] files;
+
+		private bCisiveApplication()
+		{
+			ShutdownStyle = ShutdownMode.AfterAllFormsClose;
+			EnableVisualStyles = true;
+		}
+
+		public static bCisiveApplication Instance
+		{
+			get { return instance ?? (instance = new bCisiveApplication()); }
+		}
+
+		public IInstanceManager Manager { get { return manager; } }
+
+		/// <summary>Sets up the document type and the windows' services; returns the arguments, the files to open.</summary>
+		public object Initialize(string[] args)
+		{
+			FactoryNoGUI.Register(DocumentTypeName, new bCisiveFlavorFactory(), new bCisiveFileFactory(),
+				new FileFormatDetails(100, 3, ScriptFile.HeaderPrefix), new bCisiveViewParts());
+			Ixrorio.PowerPoint.Model.Presentation.Factory = new Ixrorio.PowerPoint.Model.AposeComponents.AsposeComponentFactory();
+			FormManager forms = new FormManager();
+			manager = new InstanceManager(forms, new FileDialogMgmt(null), Constants.PATH_FILE_USER_PREFERENCE);
+			forms.InstanceManager = manager;
+			manager.RegisterDocumentType(DocumentTypeName, new DocumentType("Map", Constants.FILE_EXT,
+				"Maps (*" + Constants.FILE_EXT + ")|*" + Constants.FILE_EXT + "|All files (*.*)|*.*", DocumentTypeName,
+				delegate(IInstanceManager m, string path) { return new FormMainRibbon(m, DocumentTypeName, path); }));
+			manager.ConstructTemplateManager(DocumentTypeName);
+			manager.GetTemplateManager(DocumentTypeName).ReloadGroups();
+			manager.SelectNewInstanceDocumentType(DocumentTypeName);
+			manager.GetLicenseManager(typeof(bCisiveApplication).Assembly);
+			files = args;
+			return args;
+		}
+
+		protected override void OnCreateMainForm()
+		{
+			if (!manager.RecoverBackupFiles())
+			{
+				if (files.Length == 0)
+					manager.OpenNewInstance();
+				foreach (string file in files)
+					manager.OpenNewInstance(System.IO.Path.GetFullPath(file));
+			}
+			MainForm = Application.OpenForms[0];
+		}
+	}
+}

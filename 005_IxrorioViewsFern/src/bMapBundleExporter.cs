@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Imaging;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Text;
+using Ixrorio.App;
+using Ixrorio.SimpleModel.Interfaces;
+using DesignByContract;
+
+namespace Ixrorio.Views.Fern
+{
+    /// <summary>
+    /// Exports the maps of a view as a web bundle, a zip: index.html showing the picture of the
+    /// maps (map.png) above their outline with each box's link, the document itself, the files
+    /// of the assets folder (style sheets and the like) and, when asked, the local files the
+    /// boxes link to (under files/, the page links to them there).
+    /// </summary>
+    public class bMapBundleExporter
+    {
+        private readonly FernView view;
+        private string file;
+        private readonly bool includeAttachments;
+
+        public bMapBundleExporter(FernView view, string file, bool includeAttachments)
+        {
+            DBC.Require(view != null && !string.IsNullOrEmpty(file));
+            this.view = view;
+            this.file = file;
+            this.includeAttachments = includeAttachments;
+        }
+
+        /// <summary>The folder whose files go into the bundle beside the page.</summary>
+        public string AssetsDirectory { private get; set; }
+
+        public void Export()
+        {
+            if (File.Exists(file))
+                File.Delete(file);
+            using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Create))
+            {
+                Dictionary<string, string> attachments = new Dictionary<string, string>();
+                StringBuilder outline = new StringBuilder();
+                foreach (INode root in view.App.GetRoots())
+                    Outline(root, outline, attachments);
+                Add(zip, "index.html", "<html><head><meta charset=\"utf-8\"><title>" + WebUtility.HtmlEncode(Path.GetFileNameWithoutExtension(file))
+                    + "</title><link rel=\"stylesheet\" href=\"style.css\"></head><body><img src=\"map.png\" alt=\"map\"><ul>" + outline + "</ul></body></html>");
+                using (MemoryStream png = new MemoryStream())
+                {
+                    using (System.Drawing.Bitmap picture = view.Render(view.WorkspaceBounds, 1f))
+                        picture.Save(png, ImageFormat.Png);
+                    Add(zip, "map.png", png.ToArray());
+                }
+                MasterApp app = (MasterApp)view.App;
+                Add(zip, "map" + Ixrorio.AppAndViews.Constants.FILE_EXT, app.ScriptFileFactory.FromLinesAndHeader(app.ToScriptLines(), app.CurrentHeader).ToFileText());
+                if (!string.IsNullOrEmpty(AssetsDirectory) && Directory.Exists(AssetsDirectory))
+                    foreach (string asset in Directory.GetFiles(AssetsDirectory))
+                        zip.CreateEntryFromFile(asset, Path.GetFileName(asset));
+                foreach (KeyValuePair<string, string> attachment in attachments)
+                    zip.CreateEntryFromFile(attachment.Key, attachment.Value);
+            }
+        }
+
+        /// <summary>The bundle as base64 text, for uploading (made in the temporary folder under its name).</summary>
+        public string ExportAsBase64()
+        {
+            file = Path.Combine(Path.GetTempPath(), Path.GetFileName(file));
+            Export();
+            string data = Convert.ToBase64String(File.ReadAllBytes(file));
+            File.Delete(file);
+            return data;
+        }
+
+        private void Outline(INode node, StringBuilder html, Dictionary<string, string> attachments)
+        {
+            if (!node.Flavor.Is(NodeFlavor.MapNode))
+            {
+                html.Append("<li>").Append(WebUtility.HtmlEncode(node.PlainText));
+                IHyperlink link = node.Hyperlink;
+                if (link != null && link.Text != string.Empty)
+                {
+                    string href = link.Url;
+                    if (link.IsLocalFile && includeAttachments && File.Exists(link.LocalPath))
+                    {
+                        href = "files/" + attachments.Count + "_" + Path.GetFileName(link.LocalPath);
+                        attachments[link.LocalPath] = href;
+                    }
+                    html.Append(" <a href=\"").Append(WebUtility.HtmlEncode(href)).Append("\">").Append(WebUtility.HtmlEncode(link.Text)).Append("</a>");
+                }
+                html.Append("<ul>");
+            }
+            foreach (INode child in node.GetChildren())
+                Outline(child, html, attachments);
+            if (!node.Flavor.Is(NodeFlavor.MapNode))
+                html.Append("</ul></li>");
+        }
+
+        private static void Add(ZipArchive zip, string name, string text)
+        {
+            Add(zip, name, new UTF8Encoding(false).GetBytes(text));
+        }
+
+        private static void Add(ZipArchive zip, string name, byte[] data)
+        {
+            using (Stream s = zip.CreateEntry(name).Open())
+                s.Write(data, 0, data.Length);
+        }
+    }
+}
