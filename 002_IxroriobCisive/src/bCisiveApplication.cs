@@ -57,7 +57,7 @@ namespace Ixrorio.bCisive.GUI
 
 		protected override void OnCreateMainForm()
 		{
-			if (!manager.RecoverBackupFiles())
+			if (!manager.RecoverBackupFiles() || Application.OpenForms.Count == 0)
 			{
 				if (files.Length == 0)
 					manager.OpenNewInstance();

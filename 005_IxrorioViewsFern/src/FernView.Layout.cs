@@ -137,8 +137,16 @@ namespace Ixrorio.Views.Fern
             root = root.MyRoot;
             ControllerNode keep = stable == Stable.Selection && selection != null && selection.MyRoot == root ? selection : null;
             Point before = keep == null ? Point.Empty : keep.Presentation.TopLeft;
+            List<ControllerNode> controllers = new List<ControllerNode>();
             foreach (INode n in root.DepthFirstOrdered(true))
-                GetControllerNode(n).Presentation.Measure(MeasureGraphics);
+            {
+                ControllerNode c = GetControllerNode(n);
+                if (c == null)
+                    return; // the view has not yet caught up with the model: the refresh lays the map out
+                controllers.Add(c);
+            }
+            foreach (ControllerNode c in controllers)
+                c.Presentation.Measure(MeasureGraphics);
             LayoutMap(root);
             if (keep != null)
             {

@@ -77,7 +77,11 @@ namespace Ixrorio.GUI
             ApplyUserPreferences(manager.UserPreferences);
             view.ApplyUserPreferences(manager.UserPreferences);
             if (path != null)
+            {
+                // A window made to open a file holds no untitled document: abandoning it must not clear the untitled backup
+                services.ResetDocument(string.Empty, false);
                 services.AbandonAndOpen(path);
+            }
             UpdateTitle();
             actions.UIActionList.UpdateAll();
         }

@@ -28,8 +28,8 @@ namespace Ixrorio.GUI.Properties
         internal static string EMAILCHECK_linkto_INFO { get { return "{0} shares a map with you: {1}\n{2}\n{3}"; } }
         internal static string EMAILCHECK_uploaededby { get { return "Message: "; } }
         internal static string EMAILCHECK_comments { get { return "Comments:"; } }
-        internal static string CENTRALSERVER_Hive_LINKWANT { get { return "Show the advanced options"; } }
-        internal static string CENTRALSERVER_Hive_LINK { get { return "Hide the advanced options"; } }
+        internal static string CENTRALSERVER_Hive_LINKWANT { get { return "Hide the advanced options"; } }
+        internal static string CENTRALSERVER_Hive_LINK { get { return "Show the advanced options"; } }
 
         internal static Image wizard_wand { get { return new Bitmap(48, 48); } }
 
