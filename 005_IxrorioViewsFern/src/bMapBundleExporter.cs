@@ -62,13 +62,15 @@ namespace Ixrorio.Views.Fern
             }
         }
 
-        /// <summary>The bundle as base64 text, for uploading (made in the temporary folder under its name).</summary>
+        /// <summary>The bundle as base64 text, for uploading (made under its name in a folder of its own in the temporary folder).</summary>
         public string ExportAsBase64()
         {
-            file = Path.Combine(Path.GetTempPath(), Path.GetFileName(file));
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            file = Path.Combine(folder, Path.GetFileName(file));
             Export();
             string data = Convert.ToBase64String(File.ReadAllBytes(file));
-            File.Delete(file);
+            Directory.Delete(folder, true);
             return data;
         }
 
