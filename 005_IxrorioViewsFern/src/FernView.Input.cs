@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.Fern;
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.PowerPoint.View;
 
 namespace Ixrorio.Views.Fern
 {
@@ -81,6 +85,20 @@ namespace Ixrorio.Views.Fern
                 && (Math.Abs(e.X - pressedAt.X) > DragThreshold || Math.Abs(e.Y - pressedAt.Y) > DragThreshold)
                 && !InEditMode && !pressed.Abstraction.MapLocked)
                 BeginDrag(pressed);
+            if (dragging != null && !canvas.ClientRectangle.Contains(e.Location))
+            {
+                // Leaving the canvas, the dragged branch goes on as a slide for the slide list
+                ControllerNode c = dragging;
+                dragging = null;
+                pressed = null;
+                canvas.DraggedEntity = null;
+                c.ghost = null;
+                zones.Clear();
+                insertLevelZones.Clear();
+                canvas.Invalidate();
+                canvas.DoDragDrop(SlideData(c), DragDropEffects.Copy | DragDropEffects.Move);
+                return;
+            }
             if (dragging != null)
             {
                 dragging.Presentation.DraggedPoint = world;
@@ -150,6 +168,19 @@ namespace Ixrorio.Views.Fern
                         insertLevelZones[target] = (ZoneDropInsertLevel)zone;
                 }
             }
+        }
+
+        /// <summary>A slide of the branch of c: its top box's text as title, its picture, its boxes as an outline indented two spaces a level.</summary>
+        private SlideDragDropData SlideData(ControllerNode c)
+        {
+            INode top = c.Abstraction;
+            StringBuilder outline = new StringBuilder();
+            foreach (INode n in top.DepthFirstNoAnnotations)
+                outline.Append(new string(' ', 2 * (n.Level - top.Level))).Append(n.PlainText).Append("\r\n");
+            MemoryStream image = new MemoryStream();
+            using (Bitmap picture = Render(Extent(Specificity.Branch), 1f))
+                picture.Save(image, ImageFormat.Png);
+            return new SlideDragDropData { Title = top.PlainText, TextOutline = outline.ToString(), ImageMemoryStream = image };
         }
 
         internal ZoneDropInsertLevel GetInsertLevelZone(ControllerNode c)

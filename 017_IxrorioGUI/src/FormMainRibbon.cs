@@ -264,6 +264,12 @@ namespace Ixrorio.GUI
             file.Items.Add(guides);
             Add(file, null, a.ExportAsImage, a.ExportAsTextOutline, a.ExportAsBundle, a.CopyAsHtml, a.TextOutlineCopyAll);
             AddButton(file, "Upload...", delegate { ShowUploadToHiveWizard(); });
+            AddButton(file, "Save Slides...", delegate { SaveSlides(); });
+            AddButton(file, "Slide Show", delegate
+            {
+                if (app.PowerPoint.Presentation.Length > 0)
+                    app.PowerPoint.ShowSlideShow(Screen.FromControl(this).Bounds, Math.Max(0, app.PowerPoint.Presentation.SelectedIndex));
+            });
             Add(file, a.ResetUserPreferences);
 
             ToolStrip home = AddTab("Home");
@@ -583,6 +589,24 @@ namespace Ixrorio.GUI
             using (introWizard = new bCisiveStartupScreen(actions, manager.UserPreferences, services.DocumentType.ResourceFolderName))
                 introWizard.ShowDialog(this);
             introWizard = null;
+        }
+
+        /// <summary>Saves the slides of the Slides tab as a presentation, or as a PDF when that type is chosen.</summary>
+        private void SaveSlides()
+        {
+            if (app.PowerPoint.Presentation.Length == 0)
+            {
+                dialogs.ShowError("There are no slides: drag boxes of the map onto the slide list first.");
+                return;
+            }
+            dialogs.ShowFileSaveAsDialog(null, Path.GetFileNameWithoutExtension(services.Filename) + ".pptx",
+                "Presentations (*.pptx)|*.pptx|PDF documents (*.pdf)|*.pdf");
+            if (dialogs.LastDialogResult != IxrorioDialogResult.AcceptedParameters)
+                return;
+            if (Path.GetExtension(dialogs.LastPath).Equals(".pdf", StringComparison.OrdinalIgnoreCase))
+                app.PowerPoint.SaveAsPdf(dialogs.LastPath);
+            else if (!app.PowerPoint.Save(dialogs.LastPath))
+                dialogs.ShowError("Unable to save the slides to {0}.", dialogs.LastPath);
         }
 
         public void ShowUploadToHiveWizard()
