@@ -400,10 +400,10 @@ namespace Ixrorio.GUI
             Activate();
         }
 
-        /// <summary>Closes every window of the program, each asking to save its changes.</summary>
+        /// <summary>Closes this window, asking to save its changes (Close with other windows open, Exit, Alt+F4); the program ends with its last window.</summary>
         public void InteractiveExit()
         {
-            manager.CloseAllInstances();
+            Close();
         }
 
         public void Exit()
