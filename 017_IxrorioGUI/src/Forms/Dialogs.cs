@@ -58,6 +58,7 @@ namespace Ixrorio.GUI.Forms
             CheckBox matchCase = Row(string.Empty, new CheckBox { Text = "Match case", Checked = finder.MatchCase });
             CheckBox highlight = Row(string.Empty, new CheckBox { Text = "Highlight all", Checked = finder.HighlightAll });
             ((Button)AcceptButton).DialogResult = DialogResult.None;
+            ((Button)CancelButton).Click += delegate { Close(); }; // shown modeless: its Close button closes it
             ((Button)AcceptButton).Click += delegate
             {
                 finder.Text = text.Text;
