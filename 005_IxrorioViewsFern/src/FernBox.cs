@@ -249,7 +249,8 @@ namespace Ixrorio.Views.Fern
                     g.DrawString(Node.EditPrompt, font, Brushes.Gray, new RectangleF(left, y, width, font.Height + 1), format);
                 if (Node.Hyperlink.Text != string.Empty)
                     using (Font link = new Font(font, FontStyle.Underline))
-                        g.DrawString(Node.Hyperlink.Text, link, Brushes.Blue, new RectangleF(left, y, width, font.Height + 1), format);
+                        g.DrawString(Node.Hyperlink.Text, link, Brushes.Blue,
+                            new RectangleF(left, y, width, g.MeasureString(Node.Hyperlink.Text, link, width).Height + 1), format);
             }
         }
 
