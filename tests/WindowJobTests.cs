@@ -171,5 +171,26 @@ namespace Ixrorio.Tests
 			Assert.Equal("Goal", goal.PlainText);
 			Assert.Equal("Step 3", goal.GetChildren().Single().GetChildren().Single().GetChildren().Single().PlainText);
 		}
+		[Fact]
+		public void BranchesAreHiddenAndShown_ReorderedAndFramesGrabbed()
+		{
+			INode claim = NewMap("Change job");
+			INode first = app.CreateChild(claim, NodeFlavor.Custom);
+			INode second = app.CreateChild(claim, NodeFlavor.Custom);
+			view.SetSelection(claim);
+			Run(actions.HideChildren);
+			Assert.False(view.GetControllerNode(claim).VisibleChildren);
+			Run(actions.ShowChildren);
+			Assert.True(view.GetControllerNode(claim).VisibleChildren);
+
+			view.SetSelection(first);
+			Run(actions.ReorderRight);
+			Assert.Equal(new[] { second, first }, claim.GetChildren());
+
+			Run(actions.FrameGrab);
+			Assert.Equal(1, view.Presentation.Count);
+			Run(actions.FramesClearAll);
+			Assert.Equal(0, view.Presentation.Count);
+		}
 	}
 }
