@@ -249,7 +249,10 @@ namespace DevComponents.DotNetBar.Controls
 				base.OnPaint(e);
 				return;
 			}
-			e.Graphics.Clear(Parent != null && BackColor == Color.Transparent ? Parent.BackColor : BackColor);
+			Control back = this;
+			while (back.BackColor.A < 255 && back.Parent != null)
+				back = back.Parent; // a transparent box shows the first opaque control it lies on
+			e.Graphics.Clear(back.BackColor);
 			int size = 13, top = (Height - size) / 2;
 			ControlPaint.DrawRadioButton(e.Graphics, 0, top, size, size, Checked ? ButtonState.Checked : ButtonState.Normal);
 			Rectangle text = new Rectangle(size + 4, 0, Width - size - 4, Height);
