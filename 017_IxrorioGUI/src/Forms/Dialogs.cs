@@ -114,8 +114,9 @@ namespace Ixrorio.GUI.Forms
                     e.Cancel = true;
                     return;
                 }
-                int width = Math.Max(Constants.EXPORT_IMAGE_SIZE_MINIMUM, (int)(area.Width * scale.Value / 100));
-                int height = Math.Max(Constants.EXPORT_IMAGE_SIZE_MINIMUM, (int)(area.Height * scale.Value / 100));
+                // the picture keeps a margin of 16 around the boxes, as the view draws it
+                int width = Math.Max(Constants.EXPORT_IMAGE_SIZE_MINIMUM, (int)((area.Width + 32) * scale.Value / 100));
+                int height = Math.Max(Constants.EXPORT_IMAGE_SIZE_MINIMUM, (int)((area.Height + 32) * scale.Value / 100));
                 view.ExportAsImage(dialogs.LastPath, dialogs.LastImageFilterSelected ?? ImageFormat.Png, width, height);
             };
         }
