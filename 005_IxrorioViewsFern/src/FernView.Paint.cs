@@ -137,8 +137,11 @@ namespace Ixrorio.Views.Fern
                     g.FillRectangle(Brushes.SteelBlue, frame.X + (c.X - all.X) * scale, frame.Y + (c.Y - all.Y) * scale,
                         Math.Max(1, c.Width * scale), Math.Max(1, c.Height * scale));
             RectangleF shown = canvas.VisibleWorld;
+            Region outside = g.Clip;
+            g.SetClip(frame); // the part shown on screen is marked within the overview alone
             g.DrawRectangle(Pens.Red, frame.X + (shown.X - all.X) * scale, frame.Y + (shown.Y - all.Y) * scale,
                 shown.Width * scale, shown.Height * scale);
+            g.Clip = outside;
         }
 
         #region Pictures
