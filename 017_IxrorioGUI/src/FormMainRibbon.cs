@@ -44,6 +44,7 @@ namespace Ixrorio.GUI
         private readonly List<Form> viewForms = new List<Form>();
         private CustomStyles customStyles;
         private bCisiveStartupScreen introWizard;
+        private Rectangle windowedBounds;
         private FormWindowState windowedState;
 
         public FormMainRibbon(IInstanceManager manager, string documentType, string path)
@@ -463,12 +464,15 @@ namespace Ixrorio.GUI
             if (FormBorderStyle != FormBorderStyle.None)
             {
                 windowedState = WindowState;
+                windowedBounds = Bounds;
                 FormBorderStyle = FormBorderStyle.None;
-                WindowState = FormWindowState.Maximized;
+                WindowState = FormWindowState.Normal;
+                Bounds = Screen.FromControl(this).Bounds;
             }
             else
             {
                 FormBorderStyle = FormBorderStyle.Sizable;
+                Bounds = windowedBounds;
                 WindowState = windowedState;
             }
         }
