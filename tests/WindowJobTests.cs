@@ -19,12 +19,9 @@ namespace Ixrorio.Tests
 	/// </summary>
 	public class WindowJobTests
 	{
-		static readonly object started = Start();
-
-		static object Start()
+		static WindowJobTests()
 		{
 			bCisiveApplication.Instance.Initialize(new string[0]);
-			return new object();
 		}
 
 		readonly FormMainRibbon window;
