@@ -14,7 +14,7 @@ namespace Ixrorio.GUI.Forms
     /// <summary>A small dialog laid out as rows of a label and a field, with OK and Cancel.</summary>
     public class FormFields : Form
     {
-        private readonly Panel table = new Panel { Dock = DockStyle.Fill };
+        private readonly Panel rows = new Panel { Dock = DockStyle.Fill };
         private int nextTop = 8;
         protected readonly FlowLayoutPanel Buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
 
@@ -25,7 +25,7 @@ namespace Ixrorio.GUI.Forms
             MaximizeBox = MinimizeBox = ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Size = new Size(440, 220);
-            Controls.Add(table);
+            Controls.Add(rows);
             Controls.Add(Buttons);
             foreach (string text in buttons.Length > 0 ? buttons : new[] { "Cancel", "OK" })
             {
@@ -41,9 +41,9 @@ namespace Ixrorio.GUI.Forms
         protected T Row<T>(string label, T field) where T : Control
         {
             int height = Math.Max(24, field.Height);
-            table.Controls.Add(new Label { Text = label, TextAlign = ContentAlignment.MiddleLeft, Bounds = new Rectangle(8, nextTop, 116, height) });
+            rows.Controls.Add(new Label { Text = label, TextAlign = ContentAlignment.MiddleLeft, Bounds = new Rectangle(8, nextTop, 116, height) });
             field.Bounds = new Rectangle(128, nextTop, 290, height);
-            table.Controls.Add(field);
+            rows.Controls.Add(field);
             nextTop += height + 6;
             return field;
         }
