@@ -11,6 +11,9 @@ using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
 using Xunit;
 
+// Mono's Windows Forms and GDI+ are not safe to use from several threads at once: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Ixrorio.Tests
 {
 	/// <summary>
