@@ -282,6 +282,7 @@ namespace Ixrorio.GUI
             AddMenu(home, a.ChangeBoxTo.Text, () => BoxTypes(a.ChangeBoxTo));
             AddMenu(home, a.ChangeTypeTo.Text, () => BoxTypes(a.ChangeTypeTo));
             Add(home, a.ChangeTypeToLast, null, a.Find, a.FindNext, a.CheckSpelling);
+            AddButton(home, "Scratchpad", delegate { ShowScratchpad(); });
 
             ToolStrip format = AddTab("Format");
             ToolStripDropDownButton tints = AddMenu(format, a.SetTint.Text, Tints);

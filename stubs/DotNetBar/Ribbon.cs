@@ -91,18 +91,26 @@ namespace DevComponents.DotNetBar
 			base.OnPaint(e);
 			tabs.Clear();
 			e.Graphics.FillRectangle(SystemBrushes.Control, 0, 0, Width, StripHeight);
-			int x = 2;
+			// Tabs share the strip: when their texts are wider than it, each is narrowed alike.
+			int x = 2, total = 0, room = Width - 2;
+			foreach (BaseItem item in items)
+				if (item is RibbonTabItem && item.Visible)
+				{
+					total += TextRenderer.MeasureText(item.Text, Font).Width + 16;
+					room -= 2;
+				}
+			float scale = total == 0 ? 1f : Math.Min(1f, room / (float)total);
 			foreach (BaseItem item in items)
 			{
 				RibbonTabItem tab = item as RibbonTabItem;
 				if (tab == null || !tab.Visible)
 					continue;
-				int width = TextRenderer.MeasureText(tab.Text, Font).Width + 16;
+				int width = (int)((TextRenderer.MeasureText(tab.Text, Font).Width + 16) * scale);
 				Rectangle r = new Rectangle(x, 2, width, StripHeight - 2);
 				e.Graphics.FillRectangle(tab == selected ? SystemBrushes.Window : SystemBrushes.ControlLight, r);
 				e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height);
 				TextRenderer.DrawText(e.Graphics, tab.Text, Font, r, tab.Enabled ? ForeColor : SystemColors.GrayText,
-					TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+					TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
 				tabs.Add(new KeyValuePair<Rectangle, RibbonTabItem>(r, tab));
 				x += width + 2;
 			}
