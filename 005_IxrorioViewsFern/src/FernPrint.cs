@@ -157,14 +157,19 @@ namespace Ixrorio.Views.Fern
             Rectangle[] pages = view.PrintPage.Pages(area, e.MarginBounds);
             Rectangle page = pages[nextPage];
             float scale = view.PrintPage.Scale(area, e.MarginBounds);
-            GraphicsState state = e.Graphics.Save();
-            e.Graphics.SetClip(e.MarginBounds);
-            e.Graphics.TranslateTransform(e.MarginBounds.X, e.MarginBounds.Y);
-            e.Graphics.ScaleTransform(scale, scale);
-            e.Graphics.TranslateTransform(-page.X, -page.Y);
-            e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            view.Paint(e.Graphics, area, false);
-            e.Graphics.Restore(state);
+            // The page is drawn on a picture at the map's own size, as the image export draws it, and
+            // printed as that picture: Mono's printer graphics leave out text laid out in a rectangle
+            // under a scaled transform.
+            using (Bitmap picture = new Bitmap(Math.Max(1, page.Width), Math.Max(1, page.Height)))
+            using (Graphics g = Graphics.FromImage(picture))
+            {
+                g.Clear(Color.White);
+                g.TranslateTransform(-page.X, -page.Y);
+                g.SmoothingMode = SmoothingMode.AntiAlias;
+                g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+                view.Paint(g, area, false);
+                e.Graphics.DrawImage(picture, new RectangleF(e.MarginBounds.X, e.MarginBounds.Y, page.Width * scale, page.Height * scale));
+            }
             nextPage++;
             e.HasMorePages = nextPage < pages.Length;
         }
