@@ -159,17 +159,10 @@ namespace Ixrorio.Views.Fern
             float scale = view.PrintPage.Scale(area, e.MarginBounds);
             // The page is drawn on a picture at the map's own size, as the image export draws it, and
             // printed as that picture: Mono's printer graphics leave out text laid out in a rectangle
-            // under a scaled transform.
-            using (Bitmap picture = new Bitmap(Math.Max(1, page.Width), Math.Max(1, page.Height)))
-            using (Graphics g = Graphics.FromImage(picture))
-            {
-                g.Clear(Color.White);
-                g.TranslateTransform(-page.X, -page.Y);
-                g.SmoothingMode = SmoothingMode.AntiAlias;
-                g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-                view.Paint(g, area, false);
+            // under a scaled transform. Render adds a margin of 16 around the area it is given, so the
+            // picture is the page.
+            using (Bitmap picture = view.Render(Rectangle.Inflate(page, -16, -16), 1f))
                 e.Graphics.DrawImage(picture, new RectangleF(e.MarginBounds.X, e.MarginBounds.Y, page.Width * scale, page.Height * scale));
-            }
             nextPage++;
             e.HasMorePages = nextPage < pages.Length;
         }

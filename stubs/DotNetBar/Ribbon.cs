@@ -92,20 +92,24 @@ namespace DevComponents.DotNetBar
 			tabs.Clear();
 			e.Graphics.FillRectangle(SystemBrushes.Control, 0, 0, Width, StripHeight);
 			// Tabs share the strip: when their texts are wider than it, each is narrowed alike.
-			int x = 2, total = 0, room = Width - 2;
-			foreach (BaseItem item in items)
-				if (item is RibbonTabItem && item.Visible)
-				{
-					total += TextRenderer.MeasureText(item.Text, Font).Width + 16;
-					room -= 2;
-				}
-			float scale = total == 0 ? 1f : Math.Min(1f, room / (float)total);
+			List<RibbonTabItem> shown = new List<RibbonTabItem>();
+			List<int> widths = new List<int>();
+			int total = 0;
 			foreach (BaseItem item in items)
 			{
 				RibbonTabItem tab = item as RibbonTabItem;
 				if (tab == null || !tab.Visible)
 					continue;
-				int width = (int)((TextRenderer.MeasureText(tab.Text, Font).Width + 16) * scale);
+				shown.Add(tab);
+				widths.Add(TextRenderer.MeasureText(tab.Text, Font).Width + 16);
+				total += widths[widths.Count - 1];
+			}
+			float scale = total == 0 ? 1f : Math.Min(1f, (Width - 2 - 2 * shown.Count) / (float)total);
+			int x = 2;
+			for (int i = 0; i < shown.Count; i++)
+			{
+				RibbonTabItem tab = shown[i];
+				int width = (int)(widths[i] * scale);
 				Rectangle r = new Rectangle(x, 2, width, StripHeight - 2);
 				e.Graphics.FillRectangle(tab == selected ? SystemBrushes.Window : SystemBrushes.ControlLight, r);
 				e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height);
