@@ -11,50 +11,11 @@ using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
 using Xunit;
 
-// Mono's Windows Forms and GDI+ are not safe to use from several threads at once: the tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Ixrorio.Tests
 {
-	/// <summary>
-	/// The jobs of a main window, as the program joins it: the bCisive application registers the
-	/// document type, a window holds its app, view and actions, and the actions run on the selection.
-	/// </summary>
-	public class WindowJobTests
+	/// <summary>The jobs of a main window: adding, deleting, evaluating, summaries, bundles, templates.</summary>
+	public class WindowJobTests : WindowTest
 	{
-		static WindowJobTests()
-		{
-			bCisiveApplication.Instance.Initialize(new string[0]);
-		}
-
-		readonly FormMainRibbon window;
-		readonly IMasterApp app;
-		readonly ActionManager actions;
-		readonly FernView view;
-
-		public WindowJobTests()
-		{
-			window = new FormMainRibbon(bCisiveApplication.Instance.Manager, bCisiveApplication.DocumentTypeName, null);
-			app = window.App;
-			actions = window.Actions;
-			view = (FernView)app.CurrentView;
-		}
-
-		INode NewMap(string text)
-		{
-			INode claim = app.Create(NodeFlavor.Custom, true);
-			app.SetText(claim, text);
-			view.SetSelection(claim);
-			return claim;
-		}
-
-		void Run(Action action)
-		{
-			action.Update();
-			Assert.True(action.Enabled, action.ActionName + " is not enabled");
-			action.Execute(null);
-		}
-
 		[Fact]
 		public void BoxesAreAddedBelowBesideAndAsNotes_AndEachAdditionIsUndoneAlone()
 		{
@@ -171,6 +132,7 @@ namespace Ixrorio.Tests
 			Assert.Equal("Goal", goal.PlainText);
 			Assert.Equal("Step 3", goal.GetChildren().Single().GetChildren().Single().GetChildren().Single().PlainText);
 		}
+
 		[Fact]
 		public void BranchesAreHiddenAndShown_ReorderedAndFramesGrabbed()
 		{

@@ -388,7 +388,7 @@ namespace Ixrorio.Actions
         protected void UpdateLayout(Action action, LayoutOptions option)
         {
             UpdateLayoutStyle(action, LayoutStyle.Context, LayoutStyle.Path);
-            action.Checked = action.Enabled && (CurrentFernView.LayoutManager.GetOptions(CurrentFernView.Selection.MyRoot) & option) != 0;
+            action.Checked = action.Checked && (CurrentFernView.LayoutManager.GetOptions(CurrentFernView.Selection.MyRoot) & option) != 0;
         }
 
         /// <summary>Enabled with a selected map; checked when the map has one of the styles.</summary>

@@ -234,24 +234,27 @@ namespace Ixrorio.Views.Fern
                 if (Node.TextJustification == "left")
                     format.Alignment = StringAlignment.Near;
                 if (ShownHeading != string.Empty)
-                {
-                    SizeF size = g.MeasureString(ShownHeading, bold, width);
-                    g.DrawString(ShownHeading, bold, text, new RectangleF(left, y, width, size.Height + 1), format);
-                    y += size.Height;
-                }
+                    DrawText(g, ShownHeading, bold, text, left, width, ref y, format);
                 if (Node.BodyText != string.Empty)
-                {
-                    SizeF size = g.MeasureString(Node.BodyText, font, width);
-                    g.DrawString(Node.BodyText, font, text, new RectangleF(left, y, width, size.Height + 1), format);
-                    y += size.Height;
-                }
+                    DrawText(g, Node.BodyText, font, text, left, width, ref y, format);
                 else if (ShownHeading == string.Empty && Node.EditPrompt != null && Node.EditPrompt != string.Empty)
                     g.DrawString(Node.EditPrompt, font, Brushes.Gray, new RectangleF(left, y, width, font.Height + 1), format);
                 if (Node.Hyperlink.Text != string.Empty)
                     using (Font link = new Font(font, FontStyle.Underline))
-                        g.DrawString(Node.Hyperlink.Text, link, Brushes.Blue,
-                            new RectangleF(left, y, width, g.MeasureString(Node.Hyperlink.Text, link, width).Height + 1), format);
+                        DrawText(g, Node.Hyperlink.Text, link, Brushes.Blue, left, width, ref y, format);
             }
+        }
+
+        /// <summary>
+        /// Draws text on the lines it was measured for: scaled graphics measure text a pixel or two wider than
+        /// the unscaled measure, so the text may reach into the padding rather than wrap.
+        /// </summary>
+        private static void DrawText(Graphics g, string s, Font font, Brush brush, int left, int width, ref float y, StringFormat format)
+        {
+            SizeF size = g.MeasureString(s, font, width + Padding);
+            float w = Math.Max(width, size.Width);
+            g.DrawString(s, font, brush, new RectangleF(left - (w - width) / 2, y, w, size.Height + 1), format);
+            y += size.Height;
         }
 
         /// <summary>The rating as a coloured badge: a tick, a cross, a question mark or the rating's initial.</summary>

@@ -89,15 +89,17 @@ namespace Ixrorio.Views.Fern
             LayoutNode top = isMap ? new LayoutNode(Point.Empty, 0, 0, 0) : Node(null, root, sideways, boxes);
             boxes[top] = root;
             Build(top, root, sideways, boxes);
+            LayoutStyle style = GetLayoutStyle(root.Abstraction);
+            compress = compress || style == LayoutStyle.Compact;
+            // Compression packs the branches at the node separation (the Walker pass takes the top's).
             top.NodeHorizontalSeparation = sep[0];
-            top.BranchHorizontalSeparation = sep[1];
+            top.BranchHorizontalSeparation = compress ? sep[0] : sep[1];
             top.InternalHorizontalSeparation = sep[0];
             LayoutAlgorithm algorithm = new LayoutAlgorithm();
             algorithm.NodeHorizontalSeparation = sep[0];
             algorithm.BranchHorizontalSeparation = sep[1];
             algorithm.VerticalSeparation = sep[2];
-            LayoutStyle style = GetLayoutStyle(root.Abstraction);
-            algorithm.EnableCompression = compress || style == LayoutStyle.Compact;
+            algorithm.EnableCompression = compress;
             if (selection != null && selection.MyRoot == root.Abstraction)
                 AddShowCollections(algorithm, style, GetOptions(root.Abstraction), boxes, selection);
             algorithm.Execute(top);

@@ -388,7 +388,7 @@ namespace Ixrorio.App
                 foreach (INode child in n.GetChildren())
                     if (child.Flavor.Rating != Rating.Unrated)
                         rated.Add(child.Flavor.Rating);
-                if (rated.Count == 0)
+                if (rated.Count == 0 || n.Flavor.Is(NodeFlavor.MapNode))
                     continue;
                 Rating result = rated.Contains(Rating.Reject) ? Rating.Reject
                     : rated.TrueForAll(r => r == Rating.Accept) ? Rating.Accept : Rating.TakeNoStand;

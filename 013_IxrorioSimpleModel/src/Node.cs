@@ -1291,7 +1291,7 @@ namespace Ixrorio.SimpleModel
                     result++;
                 if (this.Flavor.Rating != Rating.None)
                     result++;
-                if (!IsLeaf || (!IsRoot && Parent.Flavor.AsEnum != NodeFlavor.Root))
+                if (!IsLeaf || (!IsRoot && !Parent.Flavor.Is(NodeFlavor.Root)))
                     result += 10;
                 return result;
             }

@@ -280,6 +280,7 @@ namespace Ixrorio.GUI
                 a.EvaluateAsAccept, a.EvaluateAsReject, a.EvaluateAsTakeNoStand, a.Unevaluate, a.AutoEvaluateMap,
                 a.ClearAllEvaluationsOnMap, a.ClearAllEvaluationsOnWorkspace, null, a.ConvertToNextPossible);
             AddMenu(home, a.ChangeBoxTo.Text, () => BoxTypes(a.ChangeBoxTo));
+            AddMenu(home, a.ChangeBoxToTooltip.Text, () => BoxTypes(a.ChangeBoxToTooltip));
             AddMenu(home, a.ChangeTypeTo.Text, () => BoxTypes(a.ChangeTypeTo));
             Add(home, a.ChangeTypeToLast, null, a.Find, a.FindNext, a.CheckSpelling);
             AddButton(home, "Scratchpad", delegate { ShowScratchpad(); });
@@ -291,7 +292,7 @@ namespace Ixrorio.GUI
             AddButton(format, "Box Style...", delegate { ShowCustomStyles(ApplyTo.Box); });
             AddButton(format, "Branch Style...", delegate { ShowCustomStyles(ApplyTo.Branch); });
             Add(format, null, a.InsertImage, a.ClearNodeImage, a.SetImageToThumbnail, a.SetImageToBoxWidth, null,
-                a.ChooseBackgroundImage, a.ClearBackgroundImage);
+                a.ChooseBackgroundImage, a.SetBackgroundImage, a.ClearBackgroundImage);
             AddSlider(format, "Background", a.SetBackgroundImageVisibility);
             Add(format, null, a.ShowHyperlinkEditor, a.RemoveHyperlink, null, a.AppEditPageEditorAction, a.AppEditThemesAction, a.ReloadTemplates);
 
@@ -332,14 +333,15 @@ namespace Ixrorio.GUI
         /// <summary>The kinds of box (a plain box and each custom type of the templates), each running the action.</summary>
         private IEnumerable<ToolStripItem> BoxTypes(Action action)
         {
-            List<ItemOptions> kinds = new List<ItemOptions> { new ItemOptions { Flavor = NodeFlavor.Custom } };
+            // A plain box: no group nor type, which the actions give the box like a custom type.
+            List<ItemOptions> kinds = new List<ItemOptions> { new ItemOptions { Flavor = NodeFlavor.Custom, CustomGroup = string.Empty, CustomType = string.Empty } };
             foreach (CustomGroup group in CustomGroupManager.Groups)
                 foreach (string type in group.CustomTypes)
                     kinds.Add(new ItemOptions { Flavor = NodeFlavor.Custom, CustomGroup = group.Name, CustomType = type });
             action.Update();
             foreach (ItemOptions kind in kinds)
             {
-                ToolStripMenuItem item = new ToolStripMenuItem(kind.CustomType == null ? "Box" : kind.CustomGroup + ": " + kind.CustomType) { Tag = kind, Enabled = action.Enabled };
+                ToolStripMenuItem item = new ToolStripMenuItem(kind.CustomType == string.Empty ? "Box" : kind.CustomGroup + ": " + kind.CustomType) { Tag = kind, Enabled = action.Enabled };
                 item.Click += delegate(object sender, EventArgs e) { actions.UIActionList.Run(action, sender); };
                 yield return item;
             }

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Ixrorio.App;
+using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.bCisive;
+using Ixrorio.bCisive.GUI;
+using Ixrorio.GUI;
+using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
+using Xunit;
+using Action = Ixrorio.Actions.Action;
+
+// Mono's Windows Forms and GDI+ are not safe to use from several threads at once: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Ixrorio.Tests
+{
+	/// <summary>
+	/// A main window as the program joins it: the application registers the document type, a
+	/// window holds its app, view and actions, and the actions run on the selection.
+	/// </summary>
+	public abstract class WindowTest
+	{
+		static WindowTest()
+		{
+			bCisiveApplication.Instance.Initialize(new string[0]);
+			// The test host starts in the SDK's folder, where the program finds no template groups: load the shipped ones.
+			ITemplateManager templates = bCisiveApplication.Instance.Manager.GetTemplateManager(bCisiveApplication.DocumentTypeName);
+			foreach (string folder in Directory.GetDirectories(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Default", "Templates")))
+				templates.ReloadGroup(folder);
+		}
+
+		protected readonly FormMainRibbon window;
+		protected readonly IMasterApp app;
+		protected readonly ActionManagerbCisive actions;
+		protected readonly FernView view;
+
+		protected WindowTest()
+		{
+			window = new FormMainRibbon(bCisiveApplication.Instance.Manager, bCisiveApplication.DocumentTypeName, null);
+			app = window.App;
+			actions = (ActionManagerbCisive)window.Actions;
+			view = (FernView)app.CurrentView;
+		}
+
+		protected INode NewMap(string text)
+		{
+			INode claim = app.Create(NodeFlavor.Custom, true);
+			app.SetText(claim, text);
+			view.SetSelection(claim);
+			return claim;
+		}
+
+		protected INode Child(INode parent, string text)
+		{
+			INode child = app.CreateChild(parent, NodeFlavor.Custom);
+			app.SetText(child, text);
+			return child;
+		}
+
+		protected void Run(Action action)
+		{
+			action.Update();
+			Assert.True(action.Enabled, action.ActionName + " is not enabled");
+			action.Execute(null);
+		}
+
+		static IEnumerable<Control> Controls(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				yield return c;
+				foreach (Control d in Controls(c))
+					yield return d;
+			}
+		}
+
+		/// <summary>Clicks the item of the window's ribbon menu with the menu's text.</summary>
+		protected void ChooseFromRibbon(string menu, string item)
+		{
+			ToolStripDropDownButton button = Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripDropDownButton>())
+				.First(b => b.Text == menu);
+			button.ShowDropDown();
+			button.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
+			button.HideDropDown();
+		}
+
+		/// <summary>
+		/// Answers the next modal window (a file dialog or a message box) as a user would: types the
+		/// file name, when one is given, and clicks the button.
+		/// </summary>
+		protected static void Answer(string button, string fileName = null)
+		{
+			Timer timer = new Timer { Interval = 100 };
+			Form seen = null;
+			timer.Tick += delegate
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+				if (dialog == null || dialog != seen)
+				{
+					seen = dialog; // answered on the next tick, once it has been shown
+					return;
+				}
+				timer.Dispose();
+				if (fileName != null)
+					Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+				Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", string.Empty) == button).PerformClick();
+			};
+			timer.Start();
+		}
+	}
+}
