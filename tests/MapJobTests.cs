@@ -78,13 +78,13 @@ namespace Ixrorio.Tests
 				bitmap.Save(picture, ImageFormat.Png);
 			app.InstanceManager.UserPreferences.DefaultImageDir = folder;
 			INode claim = NewMap("Paint the fence");
-			Answer("Open", picture);
+			AnswerFileDialog("Open", picture);
 			Run(actions.InsertImage);
 			Assert.NotEqual(string.Empty, claim.ImageKey);
 			Assert.False(claim.IsPureImage);
 
 			view.SetSelection(null);
-			Answer("Open", picture);
+			AnswerFileDialog("Open", picture);
 			Run(actions.InsertImage);
 			INode image = app.GetRoots().Last().GetFirstChild();
 			Assert.True(image.IsPureImage);

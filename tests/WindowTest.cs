@@ -22,7 +22,7 @@ namespace Ixrorio.Tests
 	/// A main window as the program joins it: the application registers the document type, a
 	/// window holds its app, view and actions, and the actions run on the selection.
 	/// </summary>
-	public abstract class WindowTest
+	public abstract class WindowTest : IDisposable
 	{
 		static WindowTest()
 		{
@@ -68,7 +68,7 @@ namespace Ixrorio.Tests
 			action.Execute(null);
 		}
 
-		static IEnumerable<Control> Controls(Control parent)
+		protected static IEnumerable<Control> Controls(Control parent)
 		{
 			foreach (Control c in parent.Controls)
 			{
@@ -88,28 +88,50 @@ namespace Ixrorio.Tests
 			button.HideDropDown();
 		}
 
-		/// <summary>
-		/// Answers the next modal window (a file dialog or a message box) as a user would: types the
-		/// file name, when one is given, and clicks the button.
-		/// </summary>
-		protected static void Answer(string button, string fileName = null)
+		/// <summary>Answers the next modal windows (message boxes), one button each, as a user would.</summary>
+		protected static void Answer(params string[] buttons)
 		{
+			AnswerDialogs(buttons.Select(b => new KeyValuePair<string, string>(b, null)).ToArray());
+		}
+
+		/// <summary>Answers the next file dialog: types the file name and clicks the button.</summary>
+		protected static void AnswerFileDialog(string button, string fileName)
+		{
+			AnswerDialogs(new KeyValuePair<string, string>(button, fileName));
+		}
+
+		static void AnswerDialogs(params KeyValuePair<string, string>[] answers)
+		{
+			Queue<KeyValuePair<string, string>> left = new Queue<KeyValuePair<string, string>>(answers);
 			Timer timer = new Timer { Interval = 100 };
 			Form seen = null;
+			List<Form> answered = new List<Form>();
 			timer.Tick += delegate
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
 				if (dialog == null || dialog != seen)
 				{
 					seen = dialog; // answered on the next tick, once it has been shown
 					return;
 				}
-				timer.Dispose();
-				if (fileName != null)
-					Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-				Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", string.Empty) == button).PerformClick();
+				answered.Add(dialog);
+				KeyValuePair<string, string> answer = left.Dequeue();
+				if (left.Count == 0)
+					timer.Dispose();
+				if (answer.Value != null)
+					Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answer.Value;
+				Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", string.Empty) == answer.Key).PerformClick();
 			};
 			timer.Start();
+		}
+
+		/// <summary>The window is gone: it no longer counts among the program's windows.</summary>
+		public void Dispose()
+		{
+			IInstance instance = (IInstance)window.InstanceServices;
+			if (bCisiveApplication.Instance.Manager.Contains(instance))
+				((InstanceServices)instance).OnFormClosed(window, EventArgs.Empty);
+			window.Dispose();
 		}
 	}
 }

@@ -1803,7 +1803,7 @@ namespace Ixrorio.Actions
             resources.ApplyResources(this.Exit, "Exit");
             this.Exit.Visible = true;
             this.Exit.ExecuteAction += delegate(object a, System.EventArgs b) {
-                this.App.InstanceServices.InteractiveExit();
+                this.App.InstanceManager.CloseAllInstances();
             };
             // 
             // PanLeftWithSelection

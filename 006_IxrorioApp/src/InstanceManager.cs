@@ -114,8 +114,11 @@ namespace Ixrorio.App
                 
         public void CloseAllInstances()
         {
-            foreach (var instance in instances_.ToArray())
+            foreach (var instance in instances_.ToArray()) {
                  instance.Gui.Exit();
+                 if (Contains(instance))
+                     break; // the user cancelled closing it
+            }
         } // CloseAllInstances
 
 

@@ -97,14 +97,26 @@ namespace Ixrorio.GUI
         private void HookDocument()
         {
             services.IsDirtyHandler = () => app.CommandManager.IsDirty;
-            services.Load = delegate(object sender, LoadEventArgs args) { args.LoadFileMessage = app.LoadFile(args.Path); };
+            services.Load = delegate(object sender, LoadEventArgs args)
+            {
+                ShowDocument(true);
+                args.LoadFileMessage = app.LoadFile(args.Path);
+            };
             services.Save = delegate(object sender, SaveEventArgs args)
             {
                 app.SaveTo(args.Path);
                 args.Success = true;
             };
-            services.CreateNew = Renew;
-            services.Abandoned = Renew;
+            services.CreateNew = delegate
+            {
+                ShowDocument(true);
+                Renew();
+            };
+            services.Abandoned = delegate
+            {
+                Renew();
+                ShowDocument(false);
+            };
             services.AutoSave += delegate(object sender, SaveEventArgs args)
             {
                 if (!services.IsEmpty && services.IsDirty)
@@ -123,6 +135,19 @@ namespace Ixrorio.GUI
             app.StopPostCommandRefresh = false;
             app.ResetCommandManager();
             app.OnRefreshAll(false);
+        }
+
+        /// <summary>
+        /// A closed document leaves the window without a current view, so that its actions and canvas take
+        /// no edits until New or Open shows the view again.
+        /// </summary>
+        private void ShowDocument(bool shown)
+        {
+            if (shown)
+                view.MakeCurrent();
+            else
+                app.CurrentView = null;
+            view.Canvas.Enabled = templatePanel.Enabled = shown;
         }
 
         private void UpdateTitle()

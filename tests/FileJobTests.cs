@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.GUI;
+using Ixrorio.SimpleModel.Interfaces;
+using Xunit;
+
+namespace Ixrorio.Tests
+{
+	/// <summary>The jobs of documents and windows, and the web pages.</summary>
+	public class FileJobTests : WindowTest
+	{
+		[Fact]
+		public void AClosedDocumentTakesNoEditsUntilNew()
+		{
+			NewMap("Sell the boat");
+			Answer("No");
+			Run(actions.Close);
+			actions.UIActionList.UpdateAll();
+			Assert.False(actions.SaveAs.Enabled);
+			Assert.False(actions.Save.Enabled);
+			Assert.False(view.Canvas.Enabled);
+
+			Run(actions.NewDocument);
+			Assert.True(view.Canvas.Enabled);
+			INode claim = NewMap("Buy a canoe");
+			Run(actions.ExtendDown);
+			Assert.Equal(1, claim.ChildCount);
+		}
+
+		[Fact]
+		public void ASecondWindowOpens_ClosingOneLeavesTheOther_ExitClosesAllUnlessCancelled()
+		{
+			IInstanceManager manager = app.InstanceManager;
+			NewMap("Move to Leeds");
+			window.Show();
+			Run(actions.NewDocument);
+			Assert.Equal(2, manager.GetOpenInstances().Length);
+			FormMainRibbon second = (FormMainRibbon)manager.GetOpenInstances()[1].Gui;
+			Run(second.Actions.Close);
+			Assert.Equal(new[] { window }, manager.GetOpenInstances().Select(i => i.Gui));
+
+			Run(actions.NewDocument);
+			second = (FormMainRibbon)manager.GetOpenInstances()[1].Gui;
+			second.App.Create(NodeFlavor.Custom, true);
+			Answer("Cancel");
+			Run(second.Actions.Exit);
+			Assert.Equal(2, manager.GetOpenInstances().Length);
+			Answer("No", "No");
+			Run(second.Actions.Exit);
+			Assert.Empty(manager.GetOpenInstances());
+		}
+
+		[Fact]
+		public void WebPagesAreHandedToTheSystemsOpener()
+		{
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+			string opener = Path.Combine(folder, "xdg-open"), opened = Path.Combine(folder, "opened");
+			File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+			Process.Start("chmod", "+x " + opener).WaitForExit();
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+			try
+			{
+				Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>())
+					.First(b => b.Text == actions.ShowSupportPage.Text).PerformClick();
+				for (int i = 0; i < 50 && !File.Exists(opened); i++)
+					Thread.Sleep(100);
+				Assert.Equal((string)actions.ShowSupportPage.Tag, File.ReadAllText(opened).Trim());
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+			}
+		}
+	}
+}
