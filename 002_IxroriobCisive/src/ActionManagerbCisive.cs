@@ -1,5 +1,5 @@
 /*
- * The actions bCisive adds to the common ones: the intro video and the getting-started templates
+ * The actions the program adds to the common ones: the intro video and the getting-started templates
  * of the startup screen, and the decision summary of the output panel.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * The bCisive program: one application whose windows each hold a document (a workspace of maps).
+ * The program: one application whose windows each hold a document (a workspace of maps).
  * Initialize registers the document type (its boxes, files, templates and window) with the
  * instance manager; Run opens the recovered documents, else a window per file named on the
  * command line, else an empty one, and returns when the last window closes.
@@ -15,7 +15,7 @@ namespace Ixrorio.bCisive.GUI
 {
 	public class bCisiveApplication : WindowsFormsApplicationBase
 	{
-		/// <summary>The document type of bCisive, also the name of its resource folder.</summary>
+		/// <summary>The name the document type is registered under: the key of its boxes, files, templates and windows.</summary>
 		public const string DocumentTypeName = "bCisive";
 
 		private static bCisiveApplication instance;

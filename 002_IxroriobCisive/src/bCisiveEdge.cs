@@ -1,5 +1,5 @@
 /*
- * The edge of a bCisive map from a box (From) to its parent (To), with the geometry its
+ * The edge of a map from a box (From) to its parent (To), with the geometry its
  * renderer reads from the map view's layout.
  */
 using System.Drawing;

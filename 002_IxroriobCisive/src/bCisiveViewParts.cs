@@ -1,7 +1,6 @@
 /*
- * What bCisive adds to the map view: its edges, drawn by the renderer of the edge layout the
- * parent's edge style names, and its drop zones (the bCisive variants that keep clumps
- * together).
+ * What the program adds to the map view: its edges, drawn by the renderer of the edge layout the
+ * parent's edge style names, and its drop zones (the variants that keep clumps together).
  */
 using System.Collections.Generic;
 using System.Drawing;

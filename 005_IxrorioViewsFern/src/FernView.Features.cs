@@ -328,27 +328,30 @@ namespace Ixrorio.Views.Fern
         public string GetOutline(INode node, bool html)
         {
             StringBuilder sb = new StringBuilder(html ? "<ul>" : string.Empty);
-            Outline(sb, node, 0, html);
+            Outline(sb, node, 0, html, n => n.Flavor.Rating == Rating.Unrated ? string.Empty : " [" + n.Flavor.Rating + "]");
             if (html)
                 sb.Append("</ul>");
             return sb.ToString();
         }
 
-        private static void Outline(StringBuilder sb, INode node, int level, bool html)
+        /// <summary>
+        /// Writes a branch as lines indented by level, or as nested HTML lists; after each box's text
+        /// comes what after gives for it (text, or HTML in a list).
+        /// </summary>
+        internal static void Outline(StringBuilder sb, INode node, int level, bool html, Func<INode, string> after)
         {
             if (!node.Flavor.Is(NodeFlavor.MapNode))
             {
-                string rating = node.Flavor.Rating == Rating.Unrated ? string.Empty : " [" + node.Flavor.Rating + "]";
                 if (html)
-                    sb.Append("<li>").Append(WebUtility.HtmlEncode(node.PlainText + rating));
+                    sb.Append("<li>").Append(WebUtility.HtmlEncode(node.PlainText)).Append(after(node));
                 else
-                    sb.Append(new string('\t', level)).Append(node.PlainText).Append(rating).Append(Environment.NewLine);
+                    sb.Append(new string('\t', level)).Append(node.PlainText).Append(after(node)).Append(Environment.NewLine);
                 level++;
             }
             if (html && node.ChildCount > 0 && !node.Flavor.Is(NodeFlavor.MapNode))
                 sb.Append("<ul>");
             foreach (INode child in node.GetChildren())
-                Outline(sb, child, level, html);
+                Outline(sb, child, level, html, after);
             if (html && node.ChildCount > 0 && !node.Flavor.Is(NodeFlavor.MapNode))
                 sb.Append("</ul>");
             if (html && !node.Flavor.Is(NodeFlavor.MapNode))

@@ -43,7 +43,7 @@ namespace Ixrorio.Views.Fern
                 Dictionary<string, string> attachments = new Dictionary<string, string>();
                 StringBuilder outline = new StringBuilder();
                 foreach (INode root in view.App.GetRoots())
-                    Outline(root, outline, attachments);
+                    FernView.Outline(outline, root, 0, true, node => Link(node, attachments));
                 Add(zip, "index.html", "<html><head><meta charset=\"utf-8\"><title>" + WebUtility.HtmlEncode(Path.GetFileNameWithoutExtension(file))
                     + "</title><link rel=\"stylesheet\" href=\"style.css\"></head><body><img src=\"map.png\" alt=\"map\"><ul>" + outline + "</ul></body></html>");
                 using (MemoryStream png = new MemoryStream())
@@ -74,28 +74,19 @@ namespace Ixrorio.Views.Fern
             return data;
         }
 
-        private void Outline(INode node, StringBuilder html, Dictionary<string, string> attachments)
+        /// <summary>The box's link as HTML; a local file it links to goes into the bundle when asked.</summary>
+        private string Link(INode node, Dictionary<string, string> attachments)
         {
-            if (!node.Flavor.Is(NodeFlavor.MapNode))
+            IHyperlink link = node.Hyperlink;
+            if (link == null || link.Text == string.Empty)
+                return string.Empty;
+            string href = link.Url;
+            if (link.IsLocalFile && includeAttachments && File.Exists(link.LocalPath))
             {
-                html.Append("<li>").Append(WebUtility.HtmlEncode(node.PlainText));
-                IHyperlink link = node.Hyperlink;
-                if (link != null && link.Text != string.Empty)
-                {
-                    string href = link.Url;
-                    if (link.IsLocalFile && includeAttachments && File.Exists(link.LocalPath))
-                    {
-                        href = "files/" + attachments.Count + "_" + Path.GetFileName(link.LocalPath);
-                        attachments[link.LocalPath] = href;
-                    }
-                    html.Append(" <a href=\"").Append(WebUtility.HtmlEncode(href)).Append("\">").Append(WebUtility.HtmlEncode(link.Text)).Append("</a>");
-                }
-                html.Append("<ul>");
+                href = "files/" + attachments.Count + "_" + Path.GetFileName(link.LocalPath);
+                attachments[link.LocalPath] = href;
             }
-            foreach (INode child in node.GetChildren())
-                Outline(child, html, attachments);
-            if (!node.Flavor.Is(NodeFlavor.MapNode))
-                html.Append("</ul></li>");
+            return " <a href=\"" + WebUtility.HtmlEncode(href) + "\">" + WebUtility.HtmlEncode(link.Text) + "</a>";
         }
 
         private static void Add(ZipArchive zip, string name, string text)

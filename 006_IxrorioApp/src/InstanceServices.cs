@@ -201,7 +201,7 @@ namespace Ixrorio.App
 					title += Constants.ProductModifiers;
 					if (EditionManager.IsReader)
 						title += " (Reader version)";
-				title += "]";
+					title += "]";
 					if (IsDirty)
 						title += Constants.TITLE_MODIFIED;
 				}

@@ -184,7 +184,6 @@ namespace DevComponents.DotNetBar.Controls
 	public class CheckBoxX : CheckBox
 	{
 		private object checkValueChecked = "Y";
-		private object checkValueUnchecked = "N";
 
 		public eCheckBoxStyle CheckBoxStyle { get; set; }
 		public bool FocusCuesEnabled { get; set; }
@@ -201,16 +200,9 @@ namespace DevComponents.DotNetBar.Controls
 			set { checkValueChecked = value; }
 		}
 
-		public object CheckValueUnchecked
-		{
-			get { return checkValueUnchecked; }
-			set { checkValueUnchecked = value; }
-		}
-
-		/// <summary>CheckValueChecked when checked, else CheckValueUnchecked; setting it checks the box when it equals CheckValueChecked.</summary>
+		/// <summary>Setting it checks the box when it equals CheckValueChecked.</summary>
 		public object CheckValue
 		{
-			get { return Checked ? checkValueChecked : checkValueUnchecked; }
 			set { Checked = Equals(value, checkValueChecked); }
 		}
 

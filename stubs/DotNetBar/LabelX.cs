@@ -1,8 +1,8 @@
 /*
- * Stand-in for DevComponents DotNetBar's LabelX: a label whose text may hold DotNetBar's small
- * markup (<b>, <i>, <br/>, <a href="...">, <font>, <div>, <span>). The label lays the words out
- * itself, draws links underlined and raises MarkupLinkClick with the link's href when one is
- * clicked.
+ * Stand-in for DevComponents DotNetBar's LabelX: a label whose text may hold links of DotNetBar's
+ * small markup (<a href="...">, the only tag the program's texts use; other tags are dropped). The
+ * label lays the words out itself, draws links underlined and raises MarkupLinkClick with the
+ * link's href when one is clicked.
  */
 using System;
 using System.Collections.Generic;
@@ -70,30 +70,23 @@ namespace DevComponents.DotNetBar
 		private class Run
 		{
 			public string Text;
-			public bool Bold, Italic, NewLine;
+			public bool NewLine;
 			public string HRef;
 		}
 
-		/// <summary>Splits the markup into words with their style; tags it does not know are dropped.</summary>
+		/// <summary>Splits the markup into words and their links; other tags are dropped.</summary>
 		private static List<Run> Parse(string markup)
 		{
 			List<Run> runs = new List<Run>();
-			int bold = 0, italic = 0;
 			string href = null;
 			foreach (Match m in Regex.Matches(markup ?? string.Empty, @"<(/?)(\w+)([^>]*)>|[^<\s]+|\s+"))
 			{
 				if (m.Groups[2].Success)
 				{
-					bool close = m.Groups[1].Value == "/";
-					string tag = m.Groups[2].Value.ToLowerInvariant();
-					if (tag == "b") bold += close ? -1 : 1;
-					else if (tag == "i") italic += close ? -1 : 1;
-					else if (tag == "br" || (tag == "div" && close) || (tag == "p" && close))
-						runs.Add(new Run { NewLine = true });
-					else if (tag == "a")
+					if (m.Groups[2].Value.ToLowerInvariant() == "a")
 					{
 						Match h = Regex.Match(m.Groups[3].Value, "href\\s*=\\s*[\"']?([^\"'\\s>]*)");
-						href = close ? null : (h.Success ? h.Groups[1].Value : string.Empty);
+						href = m.Groups[1].Value == "/" ? null : (h.Success ? h.Groups[1].Value : string.Empty);
 					}
 				}
 				else if (m.Value.Trim().Length == 0)
@@ -104,11 +97,7 @@ namespace DevComponents.DotNetBar
 						runs.Add(new Run { Text = " ", HRef = href });
 				}
 				else
-				{
-					string word = m.Value.Replace("&lt;", "<").Replace("&gt;", ">").Replace("&nbsp;", " ")
-						.Replace("&quot;", "\"").Replace("&amp;", "&");
-					runs.Add(new Run { Text = word, Bold = bold > 0, Italic = italic > 0, HRef = href });
-				}
+					runs.Add(new Run { Text = m.Value, HRef = href });
 			}
 			return runs;
 		}
@@ -178,11 +167,7 @@ namespace DevComponents.DotNetBar
 
 		private Font RunFont(Run run)
 		{
-			FontStyle style = Font.Style;
-			if (run.Bold) style |= FontStyle.Bold;
-			if (run.Italic) style |= FontStyle.Italic;
-			if (run.HRef != null) style |= FontStyle.Underline;
-			return new Font(Font, style);
+			return new Font(Font, run.HRef != null ? Font.Style | FontStyle.Underline : Font.Style);
 		}
 
 		private string LinkAt(Point p)

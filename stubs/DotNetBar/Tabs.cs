@@ -90,11 +90,6 @@ namespace DevComponents.DotNetBar
 			}
 		}
 
-		public TabItem SelectedTab
-		{
-			get { return selectedTabIndex >= 0 && selectedTabIndex < tabs.Count ? tabs[selectedTabIndex] : null; }
-		}
-
 		public void BeginInit()
 		{
 		}

@@ -83,7 +83,6 @@ namespace DevComponents.DotNetBar
 		public event CancelEventHandler BackButtonClick;
 		public event CancelEventHandler FinishButtonClick;
 		public event CancelEventHandler CancelButtonClick;
-		public event CancelEventHandler HelpButtonClick;
 		public event WizardPageChangeEventHandler WizardPageChanged;
 
 		public Wizard()
@@ -98,7 +97,6 @@ namespace DevComponents.DotNetBar
 			next.Click += delegate { NavigateNext(); };
 			finish.Click += delegate { if (Raise(FinishButtonClick)) End(DialogResult.OK); };
 			cancel.Click += delegate { if (Raise(CancelButtonClick)) End(DialogResult.Cancel); };
-			help.Click += delegate { Raise(HelpButtonClick); };
 			Controls.AddRange(new Control[] { back, next, finish, cancel, help });
 			pages.Changed += delegate
 			{
@@ -169,24 +167,6 @@ namespace DevComponents.DotNetBar
 		{
 			get { return cancel.Text; }
 			set { cancel.Text = value; }
-		}
-
-		public string NextButtonText
-		{
-			get { return next.Text; }
-			set { next.Text = value; }
-		}
-
-		public string BackButtonText
-		{
-			get { return back.Text; }
-			set { back.Text = value; }
-		}
-
-		public string FinishButtonText
-		{
-			get { return finish.Text; }
-			set { finish.Text = value; }
 		}
 
 		/// <summary>The page shown; setting it shows that page and raises WizardPageChanged.</summary>

@@ -1,5 +1,5 @@
 /*
- * The images of bCisive's startup screen, upload wizard and template panel. The art is missing:
+ * The images of the program's startup screen, upload wizard and template panel. The art is missing:
  * each is a placeholder of its size, blank, or plainly filled where a form draws it as its
  * background.
  */

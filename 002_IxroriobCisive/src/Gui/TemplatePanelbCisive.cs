@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-
 namespace Ixrorio.bCisive.Gui
 {
     /// <summary>

@@ -4,8 +4,7 @@ namespace Ixrorio.AppAndViews.Interfaces.Properties
 {
     /// <summary>
     /// Application settings of the interfaces part: the address of the upload service and the
-    /// spelling dictionary, set in
-    /// the program's configuration file (app.config).
+    /// spelling dictionary, set in the program's configuration file (app.config).
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase
     {
