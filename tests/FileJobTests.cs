@@ -66,8 +66,7 @@ namespace Ixrorio.Tests
 			Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
 			try
 			{
-				Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>())
-					.First(b => b.Text == actions.ShowSupportPage.Text).PerformClick();
+				Click(actions.ShowSupportPage.Text);
 				for (int i = 0; i < 50 && !File.Exists(opened); i++)
 					Thread.Sleep(100);
 				Assert.Equal((string)actions.ShowSupportPage.Tag, File.ReadAllText(opened).Trim());

@@ -27,9 +27,19 @@ namespace Ixrorio.Tests
 		static WindowTest()
 		{
 			bCisiveApplication.Instance.Initialize(new string[0]);
-			// The test host starts in the SDK's folder, where the program finds no template groups: load the shipped ones.
+			LoadShippedTemplates();
+		}
+
+		protected static string ShippedTemplates
+		{
+			get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Default", "Templates"); }
+		}
+
+		/// <summary>The test host starts in the SDK's folder, where the program finds no template groups: the shipped ones are loaded.</summary>
+		protected static void LoadShippedTemplates()
+		{
 			ITemplateManager templates = bCisiveApplication.Instance.Manager.GetTemplateManager(bCisiveApplication.DocumentTypeName);
-			foreach (string folder in Directory.GetDirectories(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Default", "Templates")))
+			foreach (string folder in Directory.GetDirectories(ShippedTemplates))
 				templates.ReloadGroup(folder);
 		}
 
@@ -78,6 +88,12 @@ namespace Ixrorio.Tests
 			}
 		}
 
+		/// <summary>Clicks the window's ribbon button with the text.</summary>
+		protected void Click(string text)
+		{
+			Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>()).First(b => b.Text == text).PerformClick();
+		}
+
 		/// <summary>Clicks the item of the window's ribbon menu with the menu's text.</summary>
 		protected void ChooseFromRibbon(string menu, string item)
 		{
@@ -94,10 +110,11 @@ namespace Ixrorio.Tests
 			AnswerDialogs(buttons.Select(b => new KeyValuePair<string, string>(b, null)).ToArray());
 		}
 
-		/// <summary>Answers the next file dialog: types the file name and clicks the button.</summary>
-		protected static void AnswerFileDialog(string button, string fileName)
+		/// <summary>Answers the next file dialog (types the file name and clicks the button), then the message boxes after it.</summary>
+		protected static void AnswerFileDialog(string button, string fileName, params string[] thenButtons)
 		{
-			AnswerDialogs(new KeyValuePair<string, string>(button, fileName));
+			AnswerDialogs(new[] { new KeyValuePair<string, string>(button, fileName) }
+				.Concat(thenButtons.Select(b => new KeyValuePair<string, string>(b, null))).ToArray());
 		}
 
 		static void AnswerDialogs(params KeyValuePair<string, string>[] answers)

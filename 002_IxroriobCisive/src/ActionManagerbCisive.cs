@@ -36,7 +36,13 @@ namespace Ixrorio.bCisive
 			});
 			DecisionSummaryIncludeAnalysis.Checked = true;
 			DecisionSummaryRefresh = Add("DecisionSummaryRefresh", "Refresh", delegate { RefreshSummary(); });
-			DecisionSummaryCopyAll = Add("DecisionSummaryCopyAll", "Copy All", delegate { App.CopyDecisionSummary(); });
+			DecisionSummaryCopyAll = Add("DecisionSummaryCopyAll", "Copy All", delegate
+			{
+				// Before any Refresh, the summary copied is made as the ticked options ask.
+				if (string.IsNullOrEmpty(App.LastDecisionSummary))
+					App.GenerateDecisionSummary(CurrentAbstraction, DecisionSummaryIncludeAnalysis.Checked, true);
+				App.CopyDecisionSummary();
+			});
 		}
 
 		private Action Add(string name, string text, EventHandler execute)

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
@@ -85,9 +86,19 @@ namespace Ixrorio.App
                 GenerateDecisionSummary(CurrentAbstraction, false, true);
             DataObject data = new DataObject();
             data.SetData(DataFormats.Html, LastDecisionSummary);
-            data.SetData(DataFormats.UnicodeText,
-                System.Text.RegularExpressions.Regex.Replace(LastDecisionSummary.Replace("</li>", "\n").Replace("</h2>", "\n"), "<[^>]+>", string.Empty));
+            data.SetData(DataFormats.UnicodeText, SummaryText(LastDecisionSummary));
             System.Windows.Forms.Clipboard.SetDataObject(data, true);
+        }
+
+        /// <summary>
+        /// The text of a summary page as the page reads: a heading or item a line, without the page's title.
+        /// </summary>
+        private static string SummaryText(string html)
+        {
+            string text = Regex.Replace(html, "<title>.*?</title>", string.Empty);
+            text = Regex.Replace(text, "</h[23]>|</li>|</p>|<[uo]l>", "\n");
+            text = Regex.Replace(Regex.Replace(text, "<[^>]+>", string.Empty), "\n+", "\n").Trim();
+            return WebUtility.HtmlDecode(text).Replace("\n", Environment.NewLine);
         }
     }
 

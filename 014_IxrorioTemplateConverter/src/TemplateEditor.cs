@@ -167,13 +167,15 @@ namespace Ixrorio.TemplateConverter
 
         protected virtual void LoadTemplateScript(string path)
         {
+            // As opening another file does: a changed document is offered for saving first, and kept on Cancel.
+            if (_app.InstanceServices.InteractiveClose() == IxrorioDialogResult.Cancel)
+                return;
             TemplateGroup templateGroup = new TemplateGroup(_app, Path.GetDirectoryName(path),
                                                                 new MockFileDialogMgmt());
             _app.ScriptManager.SetVariable("Group", templateGroup);
             _app.ScriptManager.SetVariable("View", _app.CurrentView);
              _app.ScriptManager.RunScript(File.ReadAllText(path));
             Template = templateGroup.Templates[0] as Template;
-            _app.InstanceServices.Abandon();
             _app.InstanceServices.InteractiveNew();
             _view = _app.CurrentView as FernView;
 

@@ -36,13 +36,15 @@ namespace Ixrorio.GUI
         private readonly ActionManagerbCisive actions;
         private readonly InstanceServices services;
         private readonly RibbonControl ribbon = new RibbonControl { Dock = DockStyle.Top, Height = 128 };
-        private readonly SplitContainer outer = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 210, FixedPanel = FixedPanel.Panel1 };
+        // Sized before its splitter is placed: a splitter beyond a new container's width is pulled back, and the template panel stayed too narrow for its headings.
+        private readonly SplitContainer outer = new SplitContainer { Dock = DockStyle.Fill, Size = new Size(800, 600), SplitterDistance = 210, FixedPanel = FixedPanel.Panel1 };
         private readonly SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel2 };
         private readonly OutputPanelbCisive outputPanel = new OutputPanelbCisive { Dock = DockStyle.Fill };
         private readonly TemplatePanelbCisive templatePanel = new TemplatePanelbCisive { Dock = DockStyle.Fill };
         private readonly FutureFeatures future = new FutureFeatures();
         private readonly List<Form> viewForms = new List<Form>();
         private CustomStyles customStyles;
+        private TemplateEditorForm templateEditor;
         private bCisiveStartupScreen introWizard;
         private Rectangle windowedBounds;
         private FormWindowState windowedState;
@@ -73,8 +75,8 @@ namespace Ixrorio.GUI
             outputPanel.Init(this);
             templatePanel.Init(this, services.DocumentType.TemplateManager);
             app.TextView = outputPanel.TextView;
-            app.SelectionChanged += delegate { outputPanel.RefreshNodeNotes(); app.TextView.ForceRegeneration(); };
-            app.RefreshGui += delegate(string title) { Text = title; app.TextView.ForceRegeneration(); };
+            app.SelectionChanged += delegate { outputPanel.RefreshNodeNotes(); app.TextView.ForceRegeneration(); UpdateCustomStyles(); };
+            app.RefreshGui += delegate(string title) { Text = title; app.TextView.ForceRegeneration(); UpdateCustomStyles(); };
             ApplyUserPreferences(manager.UserPreferences);
             view.ApplyUserPreferences(manager.UserPreferences);
             if (path != null)
@@ -179,6 +181,8 @@ namespace Ixrorio.GUI
                 f.Close();
             if (customStyles != null)
                 customStyles.Dispose();
+            if (templateEditor != null)
+                templateEditor.Dispose();
         }
 
         protected override void OnShown(EventArgs e)
@@ -558,12 +562,14 @@ namespace Ixrorio.GUI
 
         public void ShowTemplateEditor()
         {
-            TemplateEditorForm editor = new TemplateEditorForm(new TemplateEditor(app, view))
-            {
-                OpenFileDialogFilter = "Templates (*" + Constants.TEMPLATE_FILE_EXT + ")|*" + Constants.TEMPLATE_FILE_EXT,
-                SaveFileDialogFilter = "Templates (*" + Constants.TEMPLATE_FILE_EXT + ")|*" + Constants.TEMPLATE_FILE_EXT
-            };
-            editor.Show(this);
+            // Closing the editor only hides it: the window shows the same one again, and disposes of it when it closes.
+            if (templateEditor == null)
+                templateEditor = new TemplateEditorForm(new TemplateEditor(app, view))
+                {
+                    OpenFileDialogFilter = "Templates (*" + Constants.TEMPLATE_FILE_EXT + ")|*" + Constants.TEMPLATE_FILE_EXT,
+                    SaveFileDialogFilter = "Templates (*" + Constants.TEMPLATE_FILE_EXT + ")|*" + Constants.TEMPLATE_FILE_EXT
+                };
+            templateEditor.Show(this);
         }
 
         public void ShowHyperlinkEditor()
@@ -580,6 +586,14 @@ namespace Ixrorio.GUI
                 customStyles = new CustomStyles(app) { Owner = this };
             customStyles.SetApplyTo(applyTo);
             customStyles.Show();
+            customStyles.UpdateSettings();
+        }
+
+        /// <summary>The open styles dialog shows the styles of the selected box, after each change (a whole block) and undo.</summary>
+        private void UpdateCustomStyles()
+        {
+            if (customStyles != null && customStyles.Visible)
+                customStyles.UpdateSettings();
         }
 
         public void HideCustomStylesDialog()

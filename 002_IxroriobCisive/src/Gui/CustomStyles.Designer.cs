@@ -744,8 +744,9 @@ namespace Ixrorio.bCisive.Gui
             this.btnEndPoints.AccessibleRole = System.Windows.Forms.AccessibleRole.CheckButton;
             this.btnEndPoints.BackColor = System.Drawing.Color.Transparent;
             this.btnEndPoints.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueOrb;
-            resources.ApplyResources(this.btnEndPoints, "btnUnfilled");
-            this.btnEndPoints.Image = ((System.Drawing.Image)(resources.GetObject("btnUnfilled.Image")));
+            // Not "btnUnfilled": Mono's resources ignore case, so that key is btnSpread's "btnunfilled" and put both buttons in one place.
+            resources.ApplyResources(this.btnEndPoints, "btnEndPoints");
+            this.btnEndPoints.Image = ((System.Drawing.Image)(resources.GetObject("btnEndPoints.Image")));
             this.btnEndPoints.ImageFixedSize = new System.Drawing.Size(50, 30);
             this.btnEndPoints.Name = "btnUnfilled";
             this.btnEndPoints.Click += new System.EventHandler(this.btnSpread_CheckedChanged);

@@ -1,0 +1,91 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using Ixrorio.App;
+using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.bCisive.Gui;
+using Ixrorio.TemplateConverter;
+using Ixrorio.SimpleModel.Interfaces;
+using Xunit;
+
+namespace Ixrorio.Tests
+{
+	/// <summary>The jobs of styles, templates and the output panel.</summary>
+	public class StyleJobTests : WindowTest
+	{
+		[Fact]
+		public void TheStylesDialogAppliesToABoxOrBranch_AndShowsTheBoxsStylesAgainAfterUndo()
+		{
+			INode claim = NewMap("Rent a flat");
+			INode reason = Child(claim, "Near work");
+			Click("Box Style...");
+			CustomStyles dialog = Application.OpenForms.OfType<CustomStyles>().Last();
+			CheckBoxX fill = Controls(dialog).OfType<CheckBoxX>().First(c => c.Text == "Fill box");
+			ButtonX ok = Controls(dialog).OfType<ButtonX>().First(b => b.Text == "OK");
+			fill.Checked = true;
+			ok.PerformClick();
+			Assert.True(claim.Flavor.FillStyle.Show);
+			Assert.False(reason.Flavor.FillStyle.Show);
+
+			Controls(dialog).OfType<ButtonX>().First(b => b.Text == "Undo").PerformClick();
+			Assert.False(claim.Flavor.FillStyle.Show);
+			Assert.False(fill.Checked);
+
+			Click("Branch Style...");
+			fill.Checked = true;
+			ok.PerformClick();
+			Assert.True(reason.Flavor.FillStyle.Show);
+			view.SetSelection(Child(claim, "Cheap"));
+			Assert.False(fill.Checked);
+		}
+
+		[Fact]
+		public void ATemplateOfThePanelGoesIntoTheMap()
+		{
+			NewMap("Bake bread");
+			window.Show();
+			Controls(window).OfType<Button>().First(b => b.Text == "Steps").PerformClick();
+			Assert.Equal(2, app.GetRoots().Count());
+			Assert.Equal("Goal", app.GetRoots().Last().GetFirstChild().PlainText);
+		}
+
+		[Fact]
+		public void TheTemplateEditorAsksBeforeLoadingATemplate_AndSavesOneThatLoadsBack()
+		{
+			INode claim = NewMap("Plan a garden");
+			Run(actions.AppEditThemesAction);
+			TemplateEditorForm editor = Application.OpenForms.OfType<TemplateEditorForm>().Last();
+			ButtonX load = Controls(editor).OfType<ButtonX>().First(b => b.Text == "Load");
+			string steps = Path.Combine(ShippedTemplates, "SequentialGroup", "1_Steps.bmapt");
+			AnswerFileDialog("Open", steps, "Cancel");
+			load.PerformClick();
+			Assert.Same(claim, app.GetRoots().Single().GetFirstChild());
+			AnswerFileDialog("Open", steps, "No");
+			load.PerformClick();
+			Assert.Equal("Goal", app.GetRoots().Single().GetFirstChild().PlainText);
+
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+			AnswerFileDialog("Save", Path.Combine(folder, "Mine.bmapt"));
+			Controls(editor).OfType<ButtonX>().First(b => b.Text == "Save").PerformClick();
+			LoadShippedTemplates();
+			TemplateGroup group = new TemplateGroup(app, folder, new MockFileDialogMgmt());
+			group.LoadTemplates();
+			((MasterApp)app).RunTemplateScript(group.FindByName("Steps"));
+			Assert.Equal("Step 3", app.GetRoots().Last().GetFirstChild().GetFirstChild().GetFirstChild().GetFirstChild().PlainText);
+		}
+
+		[Fact]
+		public void CopyAllPutsTheSummaryOnTheClipboardAHeadingOrItemALine_WithTheTickedAnalysis()
+		{
+			INode claim = NewMap("Which car?");
+			INode small = Child(claim, "Small car");
+			app.SetEvaluation(small, Rating.Accept);
+			Child(small, "Easy to park");
+			Run(actions.DecisionSummaryCopyAll);
+			Assert.Equal(new[] { "Which car?", "Options", "Small car (Accept)", "Easy to park" },
+				Clipboard.GetText().Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.None));
+		}
+	}
+}
