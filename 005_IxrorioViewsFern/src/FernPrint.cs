@@ -63,8 +63,21 @@ namespace Ixrorio.Views.Fern
             this.view = view;
         }
 
-        public PrintZoom Zoom { get; set; }
-        public bool ShowMultiPageGuides { get; set; }
+        private PrintZoom zoom;
+        private bool showMultiPageGuides;
+
+        /// <summary>The zoom of the printed pages; the canvas shows the pages at once.</summary>
+        public PrintZoom Zoom
+        {
+            get { return zoom; }
+            set { zoom = value; view.Canvas.Invalidate(); }
+        }
+
+        public bool ShowMultiPageGuides
+        {
+            get { return showMultiPageGuides; }
+            set { showMultiPageGuides = value; view.Canvas.Invalidate(); }
+        }
 
         /// <summary>World units per hundredth of an inch of paper.</summary>
         internal float Scale(Rectangle area, Rectangle printable)

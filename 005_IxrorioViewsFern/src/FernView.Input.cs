@@ -128,7 +128,7 @@ namespace Ixrorio.Views.Fern
             }
         }
 
-        /// <summary>Double-clicking a box edits it; double-clicking the empty canvas makes a new box there.</summary>
+        /// <summary>Double-clicking a box edits it; double-clicking the empty canvas makes a new box there, unless the workspace is locked.</summary>
         private void DoubleClicked()
         {
             Point world = canvas.Mouse.Location;
@@ -138,7 +138,7 @@ namespace Ixrorio.Views.Fern
                 SetSelection(hit.Abstraction);
                 EditSelection();
             }
-            else if (!EditionManager.IsReader)
+            else if (!EditionManager.IsReader && !canvas.WorkspaceLock.Locked)
             {
                 INode box = App.Create(NodeFlavor.Custom, true);
                 MoveNodeToLocation(box.MyRoot, world);

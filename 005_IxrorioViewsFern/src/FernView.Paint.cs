@@ -176,7 +176,15 @@ namespace Ixrorio.Views.Fern
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                 g.ScaleTransform(scale, scale);
                 g.TranslateTransform(-area.X, -area.Y);
-                Paint(g, area, false);
+                canvas.DrawingPicture = true;
+                try
+                {
+                    Paint(g, area, false);
+                }
+                finally
+                {
+                    canvas.DrawingPicture = false;
+                }
             }
             return bitmap;
         }

@@ -191,10 +191,14 @@ namespace Ixrorio.App
             get { return !string.IsNullOrEmpty(Text) && app.CurrentView != null; }
         }
 
+        /// <summary>
+        /// Selects the match after the selected box: the Find Next action (which passes false) and the Find
+        /// dialog (true) both go on from the selection, round all maps.
+        /// </summary>
         public void Find(bool next)
         {
             DBC.Require(CanFind);
-            app.CurrentView.Find(Text, MatchCase, next);
+            app.CurrentView.Find(Text, MatchCase, true);
             if (HighlightAll)
                 Highlight();
         }

@@ -44,11 +44,17 @@ namespace Ixrorio.Fern
             get { return workspaceLock; }
         }
 
-        /// <summary>Whether details (arrow heads, images) are drawn: not when zoomed far out.</summary>
+        /// <summary>
+        /// Whether details (arrow heads, images) are drawn: not when zoomed far out, but always in a picture
+        /// drawn at a scale of its own (print, export).
+        /// </summary>
         public bool DepictDetails
         {
-            get { return zoom >= 0.35f; }
+            get { return zoom >= 0.35f || DrawingPicture; }
         }
+
+        /// <summary>Set while a picture of the world is drawn at a scale of its own, not the screen's zoom.</summary>
+        public bool DrawingPicture { get; set; }
 
         public float Zoom
         {

@@ -185,6 +185,20 @@ namespace Ixrorio.GUI
                 templateEditor.Dispose();
         }
 
+        /// <summary>
+        /// The window's shortcuts work wherever its focus is (KeyPreview): the canvas and its text editor hand
+        /// their keys to the actions themselves, and a text box keeps its own keys.
+        /// </summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            Control focused = ActiveControl;
+            while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
+                focused = ((ContainerControl)focused).ActiveControl;
+            if (!e.Handled && !view.Canvas.ContainsFocus && !(focused is TextBoxBase) && actions.UIActionList.ProcessShortcut(e.KeyData))
+                e.Handled = e.SuppressKeyPress = true;
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);

@@ -65,13 +65,17 @@ namespace Ixrorio.GUI.Forms
             set { RTB_Scratchpad.RTF = value; }
         }
 
-        /// <summary>Binds the panel to its window: the text outline follows the app, the scratchpad buttons run their actions.</summary>
+        /// <summary>
+        /// Binds the panel to its window: the text outline follows the app, the scratchpad buttons run their
+        /// actions, and Reset is offered as soon as the scratchpad's text changes.
+        /// </summary>
         public virtual void Init(FormMainRibbon gui)
         {
             Gui = gui;
             TextViewControl.App = gui.App;
             Actions.UIActionList.SetAction(BX_Clear, Actions.ClearScratchpadText);
             Actions.UIActionList.SetAction(BX_Reset, Actions.ResetScratchpadText);
+            RTB_Scratchpad.Control.TextChanged += delegate { Actions.ResetScratchpadText.Update(); };
         }
 
         /// <summary>Shows a page in the explore tab.</summary>
