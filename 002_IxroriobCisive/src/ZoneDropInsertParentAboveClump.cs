@@ -135,6 +135,7 @@ namespace Ixrorio.bCisive
 				cfern.Execute(new Ixrorio.Views.Fern.Commands.CommandLayout(cfern.GetControllerNode(tmpPlace)));
 			
 			INode aThis = target.Abstraction;
+			List<INode> targetClump = aThis.DragClump; // before the dragged boxes join the target's siblings
 			INode d1a = dc[0]; // the first box to be dragged
 			// Insert the dragged nodes into the target node's parent, at the target's position.
 			int hotSpotIndex = aThis.MyIndex;
@@ -144,7 +145,7 @@ namespace Ixrorio.bCisive
 			}
 			
 			// Move the target node's children to the end of the dragged clump.
-			foreach (INode oldchild in aThis.DragClump)
+			foreach (INode oldchild in targetClump)
 			{
 				App.DetachFromParent(oldchild, false);
 				App.AttachToNewParent(oldchild, d1a, d1a.ChildCount);

@@ -132,14 +132,23 @@ namespace Ixrorio.Views.Fern
             return selection != null;
         }
 
+        /// <summary>Copies the selected boxes, or, while a box's text is edited, the selected text.</summary>
         public override void Copy(bool recursive, bool structuredText)
         {
-            if (selection != null)
+            if (editor != null)
+                editor.Copy();
+            else if (selection != null)
                 ((Ixrorio.App.AppClipboard)App.Clipboard).Copy(selection.Abstraction, recursive);
         }
 
+        /// <summary>Pastes the copied boxes as a new map, or, while a box's text is edited, the copied text into it.</summary>
         public override void PasteAsDuplicate(bool atDefaultLocation)
         {
+            if (editor != null)
+            {
+                editor.Paste();
+                return;
+            }
             INode first = ((Ixrorio.App.AppClipboard)App.Clipboard).Paste();
             if (first != null)
                 SetSelection(first);

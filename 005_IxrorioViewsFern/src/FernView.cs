@@ -207,7 +207,7 @@ namespace Ixrorio.Views.Fern
         {
             if (e.Handled || InEditMode)
                 return;
-            switch (e.KeyCode)
+            switch (e.KeyData) // plain arrows only: an arrow with Ctrl or Shift belongs to an action
             {
                 case Keys.Left: MoveSelectionLeft(); e.Handled = true; break;
                 case Keys.Right: MoveSelectionRight(); e.Handled = true; break;

@@ -146,6 +146,9 @@ namespace Ixrorio.Views.Fern
         {
             int w = sideways ? c.Presentation.Height : c.Presentation.Width;
             int h = sideways ? c.Presentation.Width : c.Presentation.Height;
+            // Room beside the box for its notes, which PlaceNotes puts there after the layout.
+            foreach (ControllerNode note in c.notes)
+                w = Math.Max(w, sideways ? c.Presentation.Height + 10 + note.Presentation.Height : c.Presentation.Width + 14 + note.Presentation.Width);
             LayoutNode n = parent == null ? new LayoutNode(Point.Empty, w, h, 0) : new LayoutNode(parent, false, w, h, 0);
             boxes[n] = c;
             return n;

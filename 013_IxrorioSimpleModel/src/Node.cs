@@ -1356,7 +1356,8 @@ namespace Ixrorio.SimpleModel
             /// Produce a sequence of script lines that are in order in the sense that
             /// script is meant to be run as a macro it must attach parent first and 
             /// issues in a clump
-            List<INode> Nodes = DragClump;
+            /// A top box's drag clump is every top box of its map; the index below holds its own branch alone.
+            List<INode> Nodes = IsPartOfRootLevel && !IsPartOfClump ? new List<INode> { this } : DragClump;
             Dictionary<INode, int> temp = NodeToIndex(recursive);
 
                     foreach (INode root in Nodes)

@@ -35,7 +35,7 @@ namespace Ixrorio.GUI
         private readonly FernView view;
         private readonly ActionManagerbCisive actions;
         private readonly InstanceServices services;
-        private readonly RibbonControl ribbon = new RibbonControl { Dock = DockStyle.Top, Height = 128 };
+        private readonly RibbonControl ribbon = new RibbonControl { Dock = DockStyle.Top, Height = 154 };
         // Sized before its splitter is placed: a splitter beyond a new container's width is pulled back, and the template panel stayed too narrow for its headings.
         private readonly SplitContainer outer = new SplitContainer { Dock = DockStyle.Fill, Size = new Size(800, 600), SplitterDistance = 210, FixedPanel = FixedPanel.Panel1 };
         private readonly SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel2 };

@@ -23,6 +23,7 @@ namespace Ixrorio.Scripting
         private readonly ScriptEngine engine = Python.CreateEngine();
         private readonly ScriptScope scope;
         private INode current;
+        private INode made;
 
         public ScriptManager(IMasterApp app)
         {
@@ -84,6 +85,8 @@ namespace Ixrorio.Scripting
         private INode NodeFlavorOf(INode parent, string flavor)
         {
             current = app.CreateChild(parent, Parse<NodeFlavor>(flavor));
+            if (made == null)
+                made = current;
             return current;
         }
 
@@ -103,18 +106,23 @@ namespace Ixrorio.Scripting
             scope.SetVariable(name, value);
         }
 
-        /// <summary>Runs a script; its last node is the current one no longer after it.</summary>
+        /// <summary>
+        /// Runs a script; its last node is the current one no longer after it. The first box it made (the top
+        /// box of a template, a copy or a map) is selected in the current view, for its callers to go on with.
+        /// </summary>
         public void RunScript(string script)
         {
             DBC.Require(script != null);
-            current = null;
+            current = made = null;
             try
             {
                 engine.Execute(ScriptingEngine.UnManglePython(script), scope);
+                if (made != null && app.CurrentView != null && app.Contains(made))
+                    app.CurrentView.Add(made, SelectAfterAdd.Yes, true);
             }
             finally
             {
-                current = null;
+                current = made = null;
             }
         }
 
