@@ -60,6 +60,10 @@ namespace Ixrorio.App
                     lines.Add(ContentLine.Call("svc_map_location").P(name + "_0").P(p.X.ToString()).P(p.Y.ToString()));
                 }
             }
+            // The window's part of the document: its slides, as lines of the script.
+            if (gui != null)
+                foreach (string line in gui.ToPersistance().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                    lines.Add(ContentLine.Line(line));
             return lines;
         }
 
@@ -110,6 +114,8 @@ namespace Ixrorio.App
                 try
                 {
                     DeleteAll();
+                    if (powerPoint.Presentation != null)
+                        powerPoint.Clear(); // the slides of the document before
                     RunScript(file.Script);
                 }
                 finally

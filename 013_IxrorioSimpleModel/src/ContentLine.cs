@@ -46,6 +46,14 @@ namespace Ixrorio.SimpleModel
             return result;
         }
 
+        /// <summary>A line written as it is: the slides' lines, which the presentation writes itself.</summary>
+        public static ContentLine Line(string text)
+        {
+            ContentLine result = new ContentLine(LineType.Unknown);
+            result.text = text;
+            return result;
+        }
+
         /// <summary>Adds a parameter written as it is.</summary>
         public ContentLine P(string parameter)
         {

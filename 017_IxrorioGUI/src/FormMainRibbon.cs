@@ -134,6 +134,7 @@ namespace Ixrorio.GUI
         {
             app.StopPostCommandRefresh = true;
             app.DeleteAll();
+            app.PowerPoint.Clear();
             app.StopPostCommandRefresh = false;
             app.ResetCommandManager();
             app.OnRefreshAll(false);
@@ -553,10 +554,10 @@ namespace Ixrorio.GUI
 
         public IFormFutureFeatureUsed FormFuture { get { return future; } }
 
-        /// <summary>The window's layout, as the preferences keep it.</summary>
+        /// <summary>The window's part of the document: the slides, as lines of its script.</summary>
         public string ToPersistance()
         {
-            return string.Format("{0},{1},{2},{3},{4},{5}", Left, Top, Width, Height, !outer.Panel1Collapsed, !inner.Panel2Collapsed);
+            return app.PowerPoint.ToPersistance();
         }
 
         public void SetScratchpadText(string text)

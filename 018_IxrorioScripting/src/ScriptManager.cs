@@ -24,6 +24,7 @@ namespace Ixrorio.Scripting
         private readonly ScriptScope scope;
         private INode current;
         private INode made;
+        private int slide;
 
         public ScriptManager(IMasterApp app)
         {
@@ -58,6 +59,13 @@ namespace Ixrorio.Scripting
             SetVariable("svc_box_fill", new Action<int, bool>((rgb, show) => app.SetBoxFill(Current, rgb, show)));
             SetVariable("svc_edge_style", new Action<string, string, string, bool>(
                 (layout, head, tail, spread) => app.SetEdgeStyle(Current, layout, head, tail, spread)));
+            // The slides, as the presentation writes them: a layout or outline style is for the slide added last.
+            SetVariable("AddSlide", new Func<string, string, string, string, int>(
+                (title, type, text, image) => slide = app.PowerPoint.AddSlide(title, type, text, image)));
+            SetVariable("SetLayout", new Action<string>(layout => app.PowerPoint.SetSlideLayout(slide, layout)));
+            SetVariable("SetTextOutlineStyle", new Action<string>(style => app.PowerPoint.SetTextOutlineStyle(slide, style)));
+            SetVariable("SetFooter", new Action<string, bool>((footer, numbers) => app.PowerPoint.Presentation.SetFooter(footer, numbers)));
+            SetVariable("SetTheme", new Action<string>(path => app.PowerPoint.Presentation.SetTheme(path)));
             SetVariable("svc_map_location", new Action<INode, int, int>(delegate(INode map, int x, int y)
             {
                 if (app.CurrentView != null)

@@ -108,8 +108,8 @@ namespace Aspose.Slides
 				};
 				if (p.HasBullet)
 				{
-					pp.LeftMargin = (int)E(p.TextOffset / 12);
-					pp.Indent = (int)(E(p.BulletOffset / 12) - E(p.TextOffset / 12));
+					pp.LeftMargin = (int)E(p.TextOffset);
+					pp.Indent = (int)(E(p.BulletOffset) - E(p.TextOffset));
 					if (p.BulletType == BulletType.Numbered)
 						pp.Append(new A.AutoNumberedBullet { Type = p.NumberedBulletStyle == NumberedBulletStyle.BulletAlphaLCParenRight ? A.TextAutoNumberSchemeValues.AlphaLowerCharacterParenR
 							: p.NumberedBulletStyle == NumberedBulletStyle.BulletRomanLCParenRight ? A.TextAutoNumberSchemeValues.RomanLowerCharacterParenR : A.TextAutoNumberSchemeValues.ArabicPeriod });

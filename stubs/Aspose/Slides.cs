@@ -350,7 +350,7 @@ namespace Aspose.Slides
 					numbers[depth]++;
 					for (int d = depth + 1; d < numbers.Length; d++)
 						numbers[d] = 0;
-					float indent = p.HasBullet ? p.TextOffset / 12f * Scale : 0;
+					float indent = p.HasBullet ? p.TextOffset * Scale : 0;
 					RectangleF area = new RectangleF(bounds.Left + indent, y, Math.Max(1, bounds.Width - indent), 100000);
 					StringFormat format = new StringFormat { Alignment = p.Alignment == TextAlignment.Center ? StringAlignment.Center : p.Alignment == TextAlignment.Right ? StringAlignment.Far : StringAlignment.Near };
 					string text = p.Text.Replace((char)11, '\n');
@@ -359,7 +359,7 @@ namespace Aspose.Slides
 					{
 						if (p.HasBullet)
 							g.DrawString(p.BulletType == BulletType.Numbered ? Number(p.NumberedBulletStyle, numbers[depth]) : p.BulletCharacter.ToString(),
-								font, Brushes.Black, bounds.Left + p.BulletOffset / 12f * Scale, y);
+								font, Brushes.Black, bounds.Left + p.BulletOffset * Scale, y);
 						g.DrawString(text, font, Brushes.Black, area, format);
 					}
 					y += size.Height;

@@ -8,7 +8,8 @@
  * UploadToHive stores the uploaded bundle under <data>/hive/<uploader>/ and answers with the links
  * to it ("map link#folder link", and for a private map "#link message#revision"); GET on those links
  * serves the bundle or lists the folder (a private map only with ?message=<link message>).
- * EmailFromHive writes the mail as an .eml file into <data>/mail and answers "" (sent).
+ * EmailFromHive writes the mail (to the uploader and the others named) as an .eml file into <data>/mail
+ * and answers "" (sent).
  * The licence service always refuses: every call gets a SOAP fault, no licence is ever issued.
  */
 using System;
@@ -110,8 +111,10 @@ class Program
 
 	static string Mail(XElement request)
 	{
-		string to = Field(request, "emailAddress") != string.Empty ? Field(request, "emailAddress") : Field(request, "recipients");
-		if (to.Trim() == string.Empty)
+		// The uploader and the others the mail is for.
+		string to = string.Join(", ", (Field(request, "emailAddress") + " " + Field(request, "recipients"))
+			.Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries));
+		if (to == string.Empty)
 			return "No recipient.";
 		string from = Field(request, "senderName") != string.Empty ? Field(request, "senderName") : Field(request, "uploadedBy");
 		StringBuilder mail = new StringBuilder();

@@ -287,7 +287,8 @@ namespace Ixrorio.bCisive.Gui {
 						hiveLink
 					);
 				}
-				else if (recipients != String.Empty){
+				// The mail to others goes to the uploader too, with the message to the others.
+				if (recipients != String.Empty){
 					foreach(String step in recipients.Split(new Char [] {' ',',',';'}, StringSplitOptions.RemoveEmptyEntries)) {
 						mapiMailMsg.Recipients.Add(step);
 					}
@@ -796,6 +797,7 @@ namespace Ixrorio.bCisive.Gui {
 			this.btnOpenLink.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueWithBackground;
 			resources.ApplyResources(this.btnOpenLink, "btnOpenLink");
 			this.btnOpenLink.Name = "btnOpenLink";
+			this.btnOpenLink.Click += new System.EventHandler(this.btnOpenLinkInWebBrowser_Click);
 			// 
 			// lblHiveIDLabel
 			// 

@@ -195,6 +195,7 @@ namespace Ixrorio.PowerPoint.View
       View.LargeImageList.Images.RemoveAt(index);
 
       InsertImage(slideThumbnail, index);
+      View.Invalidate(); // Mono's list view does not repaint when its image list changes
 
       Control.UpdateSlideOptions();
     }

@@ -174,7 +174,11 @@ namespace Ixrorio.PowerPoint.View
 				if (_targetIndex > itemMove.Index)
 					_targetIndex -= 1;
 				Items.Remove(itemMove);
+				// Mono's list view sorts on Insert, which put the item back: the sorter waits until it is in place.
+				System.Collections.IComparer sorter = ListViewItemSorter;
+				ListViewItemSorter = null;
 				Items.Insert(_targetIndex, itemMove);
+				ListViewItemSorter = sorter;
 				// The target can equal Count, so it is clamped to the last valid index before
 				// scrolling into view.
 				EnsureVisible(Math.Min(_targetIndex, Items.Count - 1));
@@ -250,31 +254,15 @@ namespace Ixrorio.PowerPoint.View
     /// </summary>
     protected int FindTargetIndex(Point targetPoint)
     {
-      // Returns a gap index from 0 to Count, where gap i is before item i. It takes the nearest
-      // items above and below the point, picks an item between them, then moves to the gap after
-      // that item if the point is below its middle. For example, upper 2 and lower 4 pick item 3,
-      // and a point in the lower half of item 3 gives gap 4. An empty list gives 0.
-      int targetIndex;
-
-      if (this.Items.Count == 0)
-        targetIndex = 0;
-      else
+      // Returns a gap index from 0 to Count, where gap i is before item i: the gap before the first
+      // item whose middle lies below the point, or after the last item. (Mono's FindNearestItem does
+      // not find the items above and below the point.) An empty list gives 0.
+      int targetIndex = this.Items.Count;
+      for (int i = this.Items.Count - 1; i >= 0; i--)
       {
-        ListViewItem upperDragTarget = FindNearestItem(SearchDirectionHint.Up, targetPoint);
-        ListViewItem lowerDragTarget = FindNearestItem(SearchDirectionHint.Down, targetPoint);
-
-        if (lowerDragTarget == null && upperDragTarget == null)
-          targetIndex = 0;
-        else if (lowerDragTarget == null)
-          targetIndex = Math.Min(upperDragTarget.Index + 1, this.Items.Count - 1);
-        else if (upperDragTarget == null)
-          targetIndex = lowerDragTarget.Index - 1;
-        else
-          targetIndex = (lowerDragTarget.Index + upperDragTarget.Index) / 2;
-
-        Rectangle targetBounds = this.GetItemRect(targetIndex);
-        if (targetPoint.Y > targetBounds.Top + (targetBounds.Height / 2))
-          targetIndex++;
+        Rectangle targetBounds = this.GetItemRect(i);
+        if (targetPoint.Y <= targetBounds.Top + (targetBounds.Height / 2))
+          targetIndex = i;
       }
 
       return targetIndex;

@@ -46,6 +46,7 @@ namespace Ixrorio.PowerPoint.View
             // Moves and shows the window over the given bounds, so the show appears on the screen
             // those bounds describe.
             SetWindowPos(Handle, HWND_TOP, bounds.X, bounds.Y, bounds.Width, bounds.Height, SWP_SHOWWINDOW);
+            Bounds = bounds; // where SetWindowPos is not carried out (Mono)
             UpdateSlide(_index);
             Show();
         }

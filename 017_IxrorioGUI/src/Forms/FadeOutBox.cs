@@ -22,7 +22,7 @@ namespace Ixrorio.GUI.Forms
             {
                 if (++ticks > 25)
                     Opacity -= 0.1;
-                if (Opacity <= 0.1)
+                if (Opacity <= 0.1 || ticks > 35) // where the window system keeps no opacity, it closes all the same
                     Close();
             };
         }
