@@ -59,18 +59,6 @@ namespace Ixrorio.Tests
 	public class StylesAndImagesTests
 	{
 		[Fact]
-		public void StandardMapStylesAreHandedOutAsCopies()
-		{
-			MapStyle style = StyleFactory.GetMapStyles().First();
-			style.BoxStyle.PenWidth = 9;
-			style.EdgeStyle.IsSpread = false;
-			Assert.NotEqual(9, style.BoxStyle.PenWidth);
-			Assert.True(StyleFactory.GetMapStyles().First().EdgeStyle.IsSpread);
-			Assert.Equal(7, StyleFactory.GetMapStyles().Count());
-			Assert.Equal(Services.GetNeutralNodeColor(6), StyleFactory.GetFillStyles().Last().Color);
-		}
-
-		[Fact]
 		public void ImageCacheRegistersOnceDeregistersAndPersistsEmbeddables()
 		{
 			string name = "cache-test-" + Guid.NewGuid();

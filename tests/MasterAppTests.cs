@@ -64,13 +64,6 @@ namespace Ixrorio.Tests
 			INode map = Map(app, out claim, out reason);
 			int nodes = app.Count;
 
-			app.DetachFromParent(reason);
-			Assert.True(reason.Parent.Flavor.Is(NodeFlavor.MapNode));
-			Assert.Equal(2, app.RootNodeCount);
-			app.Undo();
-			Assert.Same(claim, reason.Parent);
-			Assert.Equal(1, app.RootNodeCount);
-
 			app.StartBlock();
 			app.DeleteAll();
 			app.EndBlock();

@@ -45,36 +45,11 @@ namespace Ixrorio.Tests
 				Assert.Contains("Coffee", new StreamReader(zip.Entries.First(e => e.FullName.StartsWith("ppt/slides/slide")).Open()).ReadToEnd());
 		}
 
-		static bool Listening(int port)
-		{
-			try
-			{
-				new TcpClient("127.0.0.1", port).Close();
-				return true;
-			}
-			catch (SocketException)
-			{
-				return false;
-			}
-		}
-
 		[Fact]
 		public void AnUploadedMapGetsItsLinks_AndTheMailGoesToTheUploaderAndTheOthers()
 		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Process server = Process.Start(new ProcessStartInfo("mono", "Servers.exe " + port + " " + data)
-				{ UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory });
-			ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(Ixrorio.AppAndViews.Services).Assembly
-				.GetType("Ixrorio.AppAndViews.Interfaces.Properties.Settings").GetProperty("Default").GetValue(null);
-			settings["IApp_Bickr_BickrAPI"] = "http://127.0.0.1:" + port + "/BickrAPI";
-			try
+			using (ServerStandIn server = new ServerStandIn())
 			{
-				for (int i = 0; i < 100 && !Listening(port); i++)
-					System.Threading.Thread.Sleep(100);
 				NewMap("Share a garden");
 				using (FormUploadToHiveWizard wizard = new FormUploadToHiveWizard(view))
 				{
@@ -83,7 +58,7 @@ namespace Ixrorio.Tests
 					Controls(wizard).OfType<CheckBoxX>().First(c => c.Name == "cbxAgreeToTerms").Checked = true;
 					next.PerformClick();
 					string link = Controls(wizard).OfType<LinkLabel>().First(l => l.Name == "lnkLink").Text;
-					Assert.StartsWith("http://127.0.0.1:" + port + "/hive/", link);
+					Assert.StartsWith(server.Url + "hive/", link);
 					Assert.True(new WebClient().DownloadData(link).Length > 0);
 
 					Controls(wizard).OfType<TextBox>().First(t => t.Name == "tbxEmailAddress").Text = "jane@example.com";
@@ -93,14 +68,47 @@ namespace Ixrorio.Tests
 					Controls(wizard).OfType<TextBox>().First(t => t.Name == "tbxMessage").Text = "Have a look";
 					next.PerformClick();
 				}
-				string mail = Directory.GetFiles(Path.Combine(data, "mail")).Select(File.ReadAllText).Single(m => m.Contains("bob@"));
+				string mail = Directory.GetFiles(Path.Combine(server.Data, "mail")).Select(File.ReadAllText).Single(m => m.Contains("bob@"));
 				Assert.Contains("To: jane@example.com, bob@example.com, carol@example.org", mail);
 				Assert.Contains("Have a look", mail);
 			}
-			finally
+		}
+
+		[Fact]
+		public void TheLicenceServiceStandInRefusesActivationAndTheVersionCheck()
+		{
+			using (ServerStandIn server = new ServerStandIn())
 			{
-				server.Kill();
+				Ixrorio.Licensing.IxrorioLicenseManager licence = app.InstanceManager.LicenseManager;
+				licence.ActivationUrl = server.Url + "LicenceService";
+				AnswerForm(form => Controls(form).OfType<TextBox>().First().Text = "ABCD-EFGH-1234", "Activate", "OK", "Cancel");
+				Run(actions.ShowActivationPage);
+				Assert.False(licence.IsActivated);
+				Answer("OK");
+				Run(actions.CheckForLatestVersion);
+				Assert.Equal(2, server.Received("POST /LicenceService"));
 			}
+		}
+
+		[Fact]
+		public void TheMapIsExportedAsAPictureOfItsSize_AsATextOutlineAndAsHtml()
+		{
+			INode claim = NewMap("Run a race");
+			Child(claim, "Train");
+			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+			string png = Path.Combine(folder, "race.png"), text = Path.Combine(folder, "race.txt");
+			System.Drawing.Rectangle map = view.Extent(Specificity.Map);
+			AnswerDialogs(Step("OK"), Step("Save", FileName(png)));
+			Run(actions.ExportAsImage);
+			using (System.Drawing.Image picture = System.Drawing.Image.FromFile(png))
+				Assert.Equal(map.Width + 32, picture.Width);
+
+			AnswerFileDialog("Save", text);
+			Run(actions.ExportAsTextOutline);
+			Assert.Equal("Run a race" + Environment.NewLine + "\tTrain" + Environment.NewLine, File.ReadAllText(text));
+
+			Run(actions.CopyAsHtml);
+			Assert.Contains("<li>Train</li>", (string)Clipboard.GetData(DataFormats.Html));
 		}
 	}
 }

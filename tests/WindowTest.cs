@@ -107,37 +107,63 @@ namespace Ixrorio.Tests
 		/// <summary>Answers the next modal windows (message boxes), one button each, as a user would.</summary>
 		protected static void Answer(params string[] buttons)
 		{
-			AnswerDialogs(buttons.Select(b => new KeyValuePair<string, string>(b, null)).ToArray());
+			AnswerDialogs(buttons.Select(b => new KeyValuePair<Action<Form>, string>(null, b)));
 		}
 
 		/// <summary>Answers the next file dialog (types the file name and clicks the button), then the message boxes after it.</summary>
 		protected static void AnswerFileDialog(string button, string fileName, params string[] thenButtons)
 		{
-			AnswerDialogs(new[] { new KeyValuePair<string, string>(button, fileName) }
-				.Concat(thenButtons.Select(b => new KeyValuePair<string, string>(b, null))).ToArray());
+			AnswerForm(FileName(fileName), button, thenButtons);
 		}
 
-		static void AnswerDialogs(params KeyValuePair<string, string>[] answers)
+		/// <summary>Types the file name into a file dialog.</summary>
+		protected static Action<Form> FileName(string path)
 		{
-			Queue<KeyValuePair<string, string>> left = new Queue<KeyValuePair<string, string>>(answers);
+			return dialog => Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+		}
+
+		/// <summary>Answers the next modal window (fills it in and clicks the button), then the message boxes after it.</summary>
+		protected static void AnswerForm(Action<Form> fill, string button, params string[] thenButtons)
+		{
+			AnswerDialogs(new[] { new KeyValuePair<Action<Form>, string>(fill, button) }
+				.Concat(thenButtons.Select(b => new KeyValuePair<Action<Form>, string>(null, b))));
+		}
+
+		/// <summary>An answer to a modal window: what is filled in, and the button clicked.</summary>
+		protected static KeyValuePair<Action<Form>, string> Step(string button, Action<Form> fill = null)
+		{
+			return new KeyValuePair<Action<Form>, string>(fill, button);
+		}
+
+		protected static void AnswerDialogs(params KeyValuePair<Action<Form>, string>[] answers)
+		{
+			AnswerDialogs((IEnumerable<KeyValuePair<Action<Form>, string>>)answers);
+		}
+
+		static void AnswerDialogs(IEnumerable<KeyValuePair<Action<Form>, string>> answers)
+		{
+			Queue<KeyValuePair<Action<Form>, string>> left = new Queue<KeyValuePair<Action<Form>, string>>(answers);
 			Timer timer = new Timer { Interval = 100 };
-			Form seen = null;
-			List<Form> answered = new List<Form>();
+			Form seen = null, answered = null;
 			timer.Tick += delegate
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
+				// The window answered last is passed by until another one is answered: it may still be
+				// closing, or stay open for a second answer after the message its answer brought.
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != answered);
 				if (dialog == null || dialog != seen)
 				{
 					seen = dialog; // answered on the next tick, once it has been shown
 					return;
 				}
-				answered.Add(dialog);
-				KeyValuePair<string, string> answer = left.Dequeue();
+				answered = dialog;
+				KeyValuePair<Action<Form>, string> answer = left.Dequeue();
 				if (left.Count == 0)
 					timer.Dispose();
-				if (answer.Value != null)
-					Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answer.Value;
-				Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", string.Empty) == answer.Key).PerformClick();
+				if (answer.Key != null)
+					answer.Key(dialog);
+				Button button = Controls(dialog).OfType<Button>().First(b => b.Text.Replace("&", string.Empty) == answer.Value);
+				// Clicked after the tick: a window the click opens must not wait on this timer.
+				dialog.BeginInvoke(new MethodInvoker(button.PerformClick));
 			};
 			timer.Start();
 		}
