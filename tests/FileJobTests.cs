@@ -2,9 +2,12 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Ixrorio.App;
 using Ixrorio.AppAndViews.Interfaces;
+using Ixrorio.bCisive.GUI;
 using Ixrorio.GUI;
 using Ixrorio.SimpleModel.Interfaces;
 using Xunit;
@@ -75,6 +78,48 @@ namespace Ixrorio.Tests
 			{
 				Environment.SetEnvironmentVariable("PATH", path);
 			}
+		}
+
+		[Fact]
+		public void AMapNamedOnTheCommandLineOpensInItsWindow()
+		{
+			NewMap("Sail away");
+			string map = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bmap");
+			((MasterApp)app).SaveTo(map);
+			bCisiveApplication program = bCisiveApplication.Instance;
+			program.Initialize(new[] { map });
+			LoadShippedTemplates();
+			// What Run does before its message loop: the windows of the files named open.
+			typeof(bCisiveApplication).GetMethod("OnCreateMainForm", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(program, null);
+			IInstance opened = program.Manager.GetOpenInstances().Single();
+			Assert.Equal(map, opened.Path);
+			Assert.Equal("Sail away", ((FormMainRibbon)opened.Gui).App.GetRoots().Single().GetFirstChild().PlainText);
+			((InstanceServices)opened).OnFormClosed(opened.Gui, EventArgs.Empty);
+			((Form)opened.Gui).Dispose();
+		}
+
+		[Fact]
+		public void AChangedDocumentIsAutoSaved_AndRecoveredAfterACrash()
+		{
+			NewMap("Fix the roof");
+			InstanceServices services = (InstanceServices)window.InstanceServices;
+			InstanceManager manager = (InstanceManager)app.InstanceManager;
+			services.AutoSaveInterval = 100;
+			for (int i = 0; i < 50 && Directory.GetFiles(manager.AutoSaveDirectory).Length == 0; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(100);
+			}
+			services.AutoSaveInterval = 300000;
+			// The window goes without closing its document, as in a crash.
+			services.OnFormClosed(window, EventArgs.Empty);
+			Answer("OK");
+			Assert.True(manager.RecoverBackupFiles());
+			IInstance recovered = manager.GetOpenInstances().Single();
+			Assert.Equal("Fix the roof", ((FormMainRibbon)recovered.Gui).App.GetRoots().Single().GetFirstChild().PlainText);
+			Assert.Empty(Directory.GetFiles(manager.AutoSaveDirectory));
+			((InstanceServices)recovered).OnFormClosed(recovered.Gui, EventArgs.Empty);
+			((Form)recovered.Gui).Dispose();
 		}
 	}
 }

@@ -3,6 +3,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
 using Xunit;
 
 namespace Ixrorio.Tests
@@ -103,6 +104,83 @@ namespace Ixrorio.Tests
 			Assert.Equal(Rating.Accept, reason.Flavor.Rating);
 			Assert.Equal(Rating.Reject, claim.Flavor.Rating);
 			Assert.Equal(Rating.Unrated, claim.Parent.Flavor.Rating);
+		}
+
+		[Fact]
+		public void FitMapShowsAllOfIt_AndPanningMovesTheShownPart()
+		{
+			INode claim = NewMap("Tour Europe");
+			foreach (string city in new[] { "Lisbon", "Madrid", "Paris", "Brussels", "Amsterdam", "Berlin", "Prague", "Vienna" })
+				Child(claim, city);
+			window.Show();
+			Run(actions.ZoomStepIn);
+			Run(actions.ZoomStepIn);
+			Assert.False(view.Canvas.VisibleWorld.Contains(view.Extent(AppAndViews.Interfaces.Specificity.Map)));
+			Run(actions.ZoomToFitMap);
+			Assert.True(view.Canvas.VisibleWorld.Contains(view.Extent(AppAndViews.Interfaces.Specificity.Map)));
+			PointF origin = view.Canvas.Origin;
+			view.SetSelection(null);
+			Run(actions.PanRight);
+			Assert.True(view.Canvas.Origin.X > origin.X);
+		}
+
+		[Fact]
+		public void ABoxIsTintedItsFontSizedAndItsHeadingLocked()
+		{
+			INode claim = NewMap("*Budget* Keep it low");
+			ChooseFromRibbon(actions.SetTint.Text, "Tint 3");
+			Assert.Equal(3, ((SimpleModel.Flavor)claim.Flavor).Tint);
+			Run(actions.SetTint);
+			Assert.Equal(4, ((SimpleModel.Flavor)claim.Flavor).Tint);
+			Run(actions.IncreaseFontSize);
+			Assert.True(claim.FontSizeDelta > 0);
+			Run(actions.DecreaseFontSize);
+			Assert.Equal(0, claim.FontSizeDelta);
+			Run(actions.LockHeading);
+			Assert.True(view.GetPresentation(claim).HeadingLocked);
+		}
+
+		[Fact]
+		public void EachEdgeLayoutDrawsItsOwnPath_InEachOrientation()
+		{
+			INode claim = NewMap("Pick a school");
+			Child(claim, "Near");
+			Child(claim, "Cheap");
+			foreach (NodeOrientation orientation in new[] { NodeOrientation.TopToBottom, NodeOrientation.LeftToRight, NodeOrientation.BottomToTop, NodeOrientation.RightToLeft })
+			{
+				view.SetOrientation(claim, orientation.ToString());
+				var pictures = new System.Collections.Generic.List<string>();
+				foreach (EdgeLayout layout in new[] { EdgeLayout.Straight, EdgeLayout.Bezier, EdgeLayout.SquarePipe, EdgeLayout.RoundPipe })
+				{
+					((App.MasterApp)app).SetEdgeStyleLayout(claim, layout, false);
+					pictures.Add(Picture());
+				}
+				app.SetTag(claim, "TAG_EDITORSEMANTICS_MINTODEDUCTIVE_KEY", true);
+				pictures.Add(Picture());
+				app.SetTag(claim, "TAG_EDITORSEMANTICS_MINTODEDUCTIVE_KEY", false);
+				Assert.Equal(pictures.Count, pictures.Distinct().Count());
+			}
+		}
+
+		/// <summary>The picture of the selected map, as a digest of its pixels.</summary>
+		string Picture()
+		{
+			using (Bitmap picture = view.Render(view.Extent(AppAndViews.Interfaces.Specificity.Map), 1f))
+			using (MemoryStream png = new MemoryStream())
+			{
+				picture.Save(png, ImageFormat.Png);
+				return System.Convert.ToBase64String(System.Security.Cryptography.MD5.Create().ComputeHash(png.ToArray()));
+			}
+		}
+
+		[Fact]
+		public void ABoxIsCopiedAsAPictureOfItsSize()
+		{
+			INode claim = NewMap("Grow roses");
+			Rectangle box = view.GetPresentation(claim).Rectangle;
+			Run(actions.CopyBoxAsBitmap);
+			using (Image picture = Image.FromStream((Stream)System.Windows.Forms.Clipboard.GetData("PNG")))
+				Assert.Equal(new Size((int)((box.Width + 32) * 1.5f), (int)((box.Height + 32) * 1.5f)), picture.Size);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Reflection;
@@ -76,6 +77,111 @@ namespace Ixrorio.Tests
 				using (Bitmap far = view.Render(area, 1f))
 					Assert.Equal(Pixels(near), Pixels(far));
 			}
+		}
+
+		[Fact]
+		public void ThePanelsFullScreenMapOverviewAndViewsAreToggled()
+		{
+			NewMap("Plan a party");
+			window.Show();
+			Control templates = Controls(window).OfType<Ixrorio.bCisive.Gui.TemplatePanelbCisive>().First();
+			Run(actions.DisplayTemplatePanelToggle);
+			Assert.False(templates.Visible);
+			Run(actions.DisplayTemplatePanelToggle);
+			Assert.True(templates.Visible);
+			Run(actions.FullScreenToggle);
+			Assert.Equal(FormBorderStyle.None, window.FormBorderStyle);
+			Run(actions.FullScreenToggle);
+			Assert.NotEqual(FormBorderStyle.None, window.FormBorderStyle);
+			Run(actions.SetMapOverviewOn);
+			Assert.Equal(Views.Fern.DisplayOption.On, view.MapOverview);
+			int forms = Application.OpenForms.Count;
+			Run(actions.AddView);
+			Assert.Equal(forms + 1, Application.OpenForms.Count);
+			Application.OpenForms[forms].Close();
+		}
+
+		[Fact]
+		public void AWideMapIsPrintedOnSeveralPagesAtActualSize_OnOneFitted()
+		{
+			INode claim = NewMap("Tour Asia");
+			foreach (string city in new[] { "Tokyo", "Seoul", "Beijing", "Hanoi", "Bangkok", "Delhi" })
+				Child(claim, city + " for a week or two");
+			ToolStripComboBox zoom = Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripComboBox>()).Single();
+			zoom.SelectedItem = Views.Fern.PrintZoom.ActualSize;
+			Assert.True(Pages() > 1);
+			zoom.SelectedItem = Views.Fern.PrintZoom.FitToPage;
+			Assert.Equal(1, Pages());
+		}
+
+		/// <summary>Prints the workspace as the printing system does, on pages of 300 by 400, and counts them.</summary>
+		int Pages()
+		{
+			System.Drawing.Printing.PrintDocument document = (System.Drawing.Printing.PrintDocument)typeof(Views.Fern.FernPrintManager)
+				.GetField("document", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view.PrintManager);
+			MethodInfo begin = typeof(System.Drawing.Printing.PrintDocument).GetMethod("OnBeginPrint", BindingFlags.Instance | BindingFlags.NonPublic);
+			MethodInfo page = typeof(System.Drawing.Printing.PrintDocument).GetMethod("OnPrintPage", BindingFlags.Instance | BindingFlags.NonPublic);
+			begin.Invoke(document, new object[] { new System.Drawing.Printing.PrintEventArgs() });
+			int pages = 0;
+			using (Bitmap paper = new Bitmap(400, 500))
+			using (Graphics g = Graphics.FromImage(paper))
+			{
+				System.Drawing.Printing.PrintPageEventArgs args;
+				do
+				{
+					args = new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(50, 50, 300, 400), new Rectangle(0, 0, 400, 500), null);
+					page.Invoke(document, new object[] { args });
+					pages++;
+				}
+				while (args.HasMorePages && pages < 100);
+			}
+			return pages;
+		}
+
+		[Fact]
+		public void AMisspeltWordIsOfferedTheDictionarysWords_AndChanged()
+		{
+			string words = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			File.WriteAllLines(words, new[] { "buy", "a", "car", "care", "cart" });
+			ServerStandIn.Setting(typeof(Views.Fern.FernView).Assembly, "Ixrorio.AppAndViews.Interfaces.Properties.Settings", "SpellingDictionary", words);
+			INode claim = NewMap("Buy a carr");
+			string[] offered = null;
+			AnswerForm(dialog => offered = Controls(dialog).OfType<ListBox>().Single().Items.Cast<string>().ToArray(), "Change", "OK");
+			Run(actions.CheckSpelling);
+			Assert.Equal(new[] { "car", "care", "cart" }, offered);
+			Assert.Equal("Buy a car", claim.Text);
+		}
+
+		[Fact]
+		public void EachBoxKeepsItsNotes_InTheNoteEditor()
+		{
+			INode claim = NewMap("Adopt a cat");
+			INode shelter = Child(claim, "Shelter");
+			Run(actions.AppEditPageEditorAction);
+			RichTextBox editor = Controls(window).OfType<RTBWithMargin.RTBWithMargin>().First(r => r.Name == "RTB_Editor").Control;
+			editor.Text = "Ask about its age";
+			view.SetSelection(shelter);
+			Assert.DoesNotContain("Ask about", editor.Text);
+			view.SetSelection(claim);
+			Assert.Equal("Ask about its age", editor.Text.Trim());
+			Assert.Contains("Ask about its age", claim.Notes);
+		}
+
+		[Fact]
+		public void ABoxGetsALinkFromTheHyperlinkEditor_AndLosesIt()
+		{
+			INode claim = NewMap("Grow roses");
+			AnswerForm(dialog =>
+			{
+				TextBox[] boxes = Controls(dialog).OfType<TextBox>().ToArray();
+				boxes[0].Text = "http://www.example.org/roses";
+				boxes[1].Text = "Rose guide";
+			}, "OK");
+			Run(actions.ShowHyperlinkEditor);
+			Assert.Equal("http://www.example.org/roses", claim.Hyperlink.Url);
+			Assert.Equal("Rose guide", claim.Hyperlink.Description);
+			Run(actions.RemoveHyperlink);
+			Assert.Equal(string.Empty, claim.Hyperlink.Text);
 		}
 	}
 }
