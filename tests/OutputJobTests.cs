@@ -110,5 +110,35 @@ namespace Ixrorio.Tests
 			Run(actions.CopyAsHtml);
 			Assert.Contains("<li>Train</li>", (string)Clipboard.GetData(DataFormats.Html));
 		}
+
+		[Fact]
+		public void ASlideDraggedUpOrDownTheListTakesItsNewPlace()
+		{
+			NewMap("Write a book");
+			window.Show();
+			foreach (string title in new[] { "One", "Two", "Three" })
+				using (MemoryStream png = new MemoryStream())
+				{
+					using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(40, 30))
+						picture.Save(png, ImageFormat.Png);
+					app.PowerPoint.AddSlide(title, Content.Image, title, png);
+				}
+			Ixrorio.PowerPoint.View.PowerPointListView list = Controls(window).OfType<Ixrorio.PowerPoint.View.PowerPointListView>().Single();
+			DragSlide(list, 2, 0);
+			Assert.Equal(new[] { "Three", "One", "Two" }, Enumerable.Range(0, 3).Select(i => app.PowerPoint.Presentation[i].Title));
+			DragSlide(list, 0, 3);
+			Assert.Equal(new[] { "One", "Two", "Three" }, Enumerable.Range(0, 3).Select(i => app.PowerPoint.Presentation[i].Title));
+		}
+
+		/// <summary>Drags the slide at from over the gap before the slide at gap (or after the last one) and drops it there.</summary>
+		static void DragSlide(ListView list, int from, int gap)
+		{
+			System.Drawing.Rectangle target = list.GetItemRect(Math.Min(gap, list.Items.Count - 1));
+			System.Drawing.Point at = list.PointToScreen(new System.Drawing.Point(target.X + 5, gap < list.Items.Count ? target.Top + 2 : target.Bottom - 2));
+			DragEventArgs drag = new DragEventArgs(new DataObject(list.Items[from]), 1, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
+			foreach (string step in new[] { "OnDragOver", "OnDragDrop" })
+				typeof(Control).GetMethod(step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(list, new object[] { drag });
+		}
 	}
 }
