@@ -1,12 +1,9 @@
 using System;
-using System.Configuration;
-using System.Diagnostics;
 using System.Drawing.Imaging;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Ixrorio.App;

@@ -1,12 +1,9 @@
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using Ixrorio.Actions;
 using Ixrorio.App;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.bCisive;
-using Ixrorio.bCisive.GUI;
-using Ixrorio.GUI;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;
 using Xunit;

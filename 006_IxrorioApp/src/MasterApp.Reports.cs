@@ -79,11 +79,9 @@ namespace Ixrorio.App
             return WebUtility.HtmlEncode(text ?? string.Empty);
         }
 
-        /// <summary>Copies the last summary, as a web page and as plain text.</summary>
+        /// <summary>Copies the last summary (the Copy All action makes one first), as a web page and as plain text.</summary>
         public void CopyDecisionSummary()
         {
-            if (string.IsNullOrEmpty(LastDecisionSummary))
-                GenerateDecisionSummary(CurrentAbstraction, false, true);
             DataObject data = new DataObject();
             data.SetData(DataFormats.Html, LastDecisionSummary);
             data.SetData(DataFormats.UnicodeText, SummaryText(LastDecisionSummary));

@@ -257,15 +257,14 @@ namespace Ixrorio.PowerPoint.View
       // Returns a gap index from 0 to Count, where gap i is before item i: the gap before the first
       // item whose middle lies below the point, or after the last item. (Mono's FindNearestItem does
       // not find the items above and below the point.) An empty list gives 0.
-      int targetIndex = this.Items.Count;
-      for (int i = this.Items.Count - 1; i >= 0; i--)
+      for (int i = 0; i < this.Items.Count; i++)
       {
         Rectangle targetBounds = this.GetItemRect(i);
         if (targetPoint.Y <= targetBounds.Top + (targetBounds.Height / 2))
-          targetIndex = i;
+          return i;
       }
 
-      return targetIndex;
+      return this.Items.Count;
     }
 	}
 
