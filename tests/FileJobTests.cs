@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Ixrorio.App;
+using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.bCisive.GUI;
 using Ixrorio.GUI;
@@ -78,6 +79,18 @@ namespace Ixrorio.Tests
 			{
 				Environment.SetEnvironmentVariable("PATH", path);
 			}
+		}
+
+		[Fact]
+		public void HelpReachesTheSystemsHelp()
+		{
+			// The help page is found from the program's folder, and the test host runs from the SDK's:
+			// the path, read once when HelpManager is first touched, is pointed at the shipped page.
+			int shown = HelpManager.CountHelpShown;
+			typeof(HelpManager).GetField("helpFilePath", BindingFlags.Static | BindingFlags.NonPublic)
+				.SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Default", "1930821716"));
+			Click(actions.ShowHelp.Text);
+			Assert.Equal(shown + 1, HelpManager.CountHelpShown);
 		}
 
 		[Fact]
