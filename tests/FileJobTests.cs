@@ -62,7 +62,7 @@ namespace Ixrorio.Tests
 		[Fact]
 		public void WebPagesAreHandedToTheSystemsOpener()
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+			string folder = NewFolder();
 			string opener = Path.Combine(folder, "xdg-open"), opened = Path.Combine(folder, "opened");
 			File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > " + opened + "\n");
 			Process.Start("chmod", "+x " + opener).WaitForExit();

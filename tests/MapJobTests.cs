@@ -73,7 +73,7 @@ namespace Ixrorio.Tests
 		[Fact]
 		public void AnImageGoesIntoTheSelectedBox_OrWithNothingSelectedMakesAPictureOnlyBox()
 		{
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+			string folder = NewFolder();
 			string picture = Path.Combine(folder, "inserted.png");
 			using (Bitmap bitmap = new Bitmap(40, 30))
 				bitmap.Save(picture, ImageFormat.Png);

@@ -29,7 +29,7 @@ namespace Ixrorio.Tests
 					picture.Save(png, ImageFormat.Png);
 				app.PowerPoint.AddSlide("Open a cafe", Content.TextOutline, "Open a cafe\r\n  Coffee\r\n", png);
 			}
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+			string folder = NewFolder();
 			string map = Path.Combine(folder, "cafe.bmap");
 			((MasterApp)app).SaveTo(map);
 			Assert.True(window.InstanceServices.CloseAndOpen(map));
@@ -92,7 +92,7 @@ namespace Ixrorio.Tests
 		{
 			INode claim = NewMap("Run a race");
 			Child(claim, "Train");
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+			string folder = NewFolder();
 			string png = Path.Combine(folder, "race.png"), text = Path.Combine(folder, "race.txt");
 			System.Drawing.Rectangle map = view.Extent(Specificity.Map);
 			AnswerDialogs(Step("OK"), Step("Save", FileName(png)));

@@ -66,7 +66,7 @@ namespace Ixrorio.Tests
 			load.PerformClick();
 			Assert.Equal("Goal", app.GetRoots().Single().GetFirstChild().PlainText);
 
-			string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+			string folder = NewFolder();
 			AnswerFileDialog("Save", Path.Combine(folder, "Mine.bmapt"));
 			Controls(editor).OfType<ButtonX>().First(b => b.Text == "Save").PerformClick();
 			LoadShippedTemplates();

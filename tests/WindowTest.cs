@@ -43,6 +43,12 @@ namespace Ixrorio.Tests
 				templates.ReloadGroup(folder);
 		}
 
+		/// <summary>A new empty folder for the files a test writes.</summary>
+		protected static string NewFolder()
+		{
+			return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+		}
+
 		protected readonly FormMainRibbon window;
 		protected readonly IMasterApp app;
 		protected readonly ActionManagerbCisive actions;
