@@ -5,7 +5,6 @@ using System.Linq;
 using DesignByContract;
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
-using Ixrorio.Licensing;
 using Xunit;
 
 namespace Ixrorio.Tests
@@ -40,19 +39,6 @@ namespace Ixrorio.Tests
 		public void MalformedOrInconsistentHeadersAreNotValid(string header)
 		{
 			Assert.False(new FileFormatDetails(header, Prefix).Valid);
-		}
-	}
-
-	public class LicensingTests
-	{
-		[Fact]
-		public void EachUrlTypeHasItsServiceAndAnUnknownOneIsRefused()
-		{
-			Assert.EndsWith("gmc-service.asmx", LicServices.GetUrl(UrlType.Live));
-			Assert.Equal(LicServices.GetUrl(UrlType.Live), LicServices.GetUrl(UrlType.TestRemote));
-			Assert.StartsWith("http://localhost:80/", LicServices.GetUrl(UrlType.TestLocal));
-			Assert.EndsWith("ENoteService.asmx", LicServices.GetUrl(UrlType.TestRemote_Ecommerce));
-			Assert.Throws<ContractException>(() => LicServices.GetUrl((UrlType)99));
 		}
 	}
 

@@ -1,7 +1,10 @@
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using Ixrorio.SimpleModel.Interfaces;
+using Ixrorio.Views.Fern;
 using Xunit;
 
 namespace Ixrorio.Tests
@@ -42,6 +45,7 @@ namespace Ixrorio.Tests
 			INode second = app.CurrentAbstraction;
 			app.SetText(second, "Ask grandma");
 			Child(second, "Free");
+			app.SetEvaluation(second, Rating.Accept);
 			Assert.Same(claim.Parent, second.Parent);
 			Run(actions.Copy);
 			Run(actions.Paste);
@@ -49,12 +53,27 @@ namespace Ixrorio.Tests
 			Assert.NotSame(second, pasted);
 			Assert.Equal("Ask grandma", pasted.PlainText);
 			Assert.Equal("Free", pasted.GetFirstChild().PlainText);
+			Assert.Equal(Rating.Accept, pasted.Flavor.Rating);
 			view.SetSelection(claim);
 			Run(actions.PasteBelow);
 			Assert.Equal("Ask grandma", claim.GetFirstChild().PlainText);
 			view.SetSelection(pasted);
 			Run(actions.Cut);
 			Assert.False(app.Contains(pasted));
+		}
+
+		[Fact]
+		public void PlainTextIsPastedAsANewMap_WhoseTopBoxIsSelectedInView()
+		{
+			INode claim = NewMap("Buy a bike");
+			foreach (string kind in new[] { "Road", "Mountain", "Folding", "Cargo", "Tandem", "Electric", "Gravel", "Touring", "Racing", "Kids" })
+				Child(claim, kind + " bike");
+			window.Show();
+			Clipboard.SetText("Sell the car\r\n\tBus pass\r\n\tTrain pass\r\n");
+			Run(actions.Paste);
+			INode pasted = app.CurrentAbstraction;
+			Assert.Equal(new[] { "Bus pass", "Train pass" }, pasted.GetChildren().Select(c => c.PlainText));
+			Assert.True(view.Canvas.ClientRectangle.Contains(view.Canvas.ToScreen(view.GetControllerNode(pasted).Presentation.Rectangle)));
 		}
 
 		[Fact]
@@ -93,6 +112,35 @@ namespace Ixrorio.Tests
 			Assert.Same(stove, app.CurrentAbstraction);
 		}
 
+		/// <summary>A key pressed in the window, as its key preview gets it.</summary>
+		void Press(Keys key, char typed)
+		{
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { new KeyEventArgs(key) });
+			typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { new KeyPressEventArgs(typed) });
+		}
+
+		[Fact]
+		public void KeysBesideTheCanvasGoToTheMap_ATemplateGivesItTheKeys_AComboBoxKeepsItsOwn()
+		{
+			INode claim = NewMap("Paint the hall");
+			window.Show();
+			Controls(window).OfType<Button>().First(b => b.Text == "Steps").PerformClick();
+			Assert.True(view.Canvas.ContainsFocus);
+			view.SetSelection(claim);
+			Controls(window).OfType<SplitContainer>().First().Focus();
+			Press(Keys.Insert, '\0');
+			Press(Keys.S, 'S');
+			Assert.Equal(1, claim.ChildCount);
+			Assert.True(view.InEditMode);
+			Run(actions.EditExit);
+			view.SetSelection(claim);
+			RibbonControl ribbon = Controls(window).OfType<RibbonControl>().Last();
+			ribbon.SelectedRibbonTabItem = (RibbonTabItem)ribbon.Items[0];
+			Assert.True(Controls(window).OfType<ComboBox>().First().Focus());
+			Press(Keys.Insert, '\0');
+			Assert.Equal(1, claim.ChildCount);
+		}
+
 		[Fact]
 		public void InsertOnABoxOfACustomTypeAddsABoxOfItsChildType()
 		{
@@ -105,15 +153,19 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void ANoteLiesBesideItsBoxWithoutCoveringTheNextBox()
+		public void ANoteLiesBesideItsBoxWithoutCoveringTheNextBox_AndTheBoxStaysOverItsChildren()
 		{
 			INode claim = NewMap("Bake a cake");
 			INode eggs = Child(claim, "Eggs");
+			ControllerNode[] under = { view.GetControllerNode(Child(eggs, "Brown")), view.GetControllerNode(Child(eggs, "White")) };
 			INode flour = Child(claim, "Flour");
 			app.SetText(app.CreateAnnotation(eggs, NodeFlavor.Note), "Free range, from the farm down the road");
 			view.Layout(claim, AppAndViews.Interfaces.Stable.MapNode);
 			Rectangle note = view.GetControllerNode(eggs.Annotations.Single()).Presentation.Rectangle;
 			Assert.False(note.IntersectsWith(view.GetControllerNode(flour).Presentation.Rectangle));
+			Rectangle box = view.GetControllerNode(eggs).Presentation.Rectangle;
+			Assert.InRange((under[0].Presentation.Center.X + under[1].Presentation.Center.X) / 2 - (box.Left + box.Width / 2), -1, 1);
+			Assert.All(under, child => Assert.InRange(child.EdgeToPoint.X, box.Left + 1, box.Right - 1));
 		}
 	}
 }

@@ -28,6 +28,8 @@ namespace Ixrorio.Tests
 			Assert.False(actions.SaveAs.Enabled);
 			Assert.False(actions.Save.Enabled);
 			Assert.False(view.Canvas.Enabled);
+			Assert.False(actions.AddView.Enabled || actions.GettingStarted.Enabled);
+			Assert.False(Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>()).First(b => b.Text == "Upload...").Enabled);
 
 			Run(actions.NewDocument);
 			Assert.True(view.Canvas.Enabled);
@@ -37,11 +39,12 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void ASecondWindowOpens_ClosingOneLeavesTheOther_ExitClosesAllUnlessCancelled()
+		public void ASecondWindowOpens_ClosingOneLeavesTheOther_ExitClosesItsWindowUnlessCancelled()
 		{
 			IInstanceManager manager = app.InstanceManager;
 			NewMap("Move to Leeds");
 			window.Show();
+			((MasterApp)app).SaveTo(Path.Combine(NewFolder(), "leeds.bmap"));
 			Run(actions.NewDocument);
 			Assert.Equal(2, manager.GetOpenInstances().Length);
 			FormMainRibbon second = (FormMainRibbon)manager.GetOpenInstances()[1].Gui;
@@ -54,9 +57,9 @@ namespace Ixrorio.Tests
 			Answer("Cancel");
 			Run(second.Actions.Exit);
 			Assert.Equal(2, manager.GetOpenInstances().Length);
-			Answer("No", "No");
+			Answer("No");
 			Run(second.Actions.Exit);
-			Assert.Empty(manager.GetOpenInstances());
+			Assert.Equal(new[] { window }, manager.GetOpenInstances().Select(i => i.Gui));
 		}
 
 		[Fact]
@@ -88,7 +91,7 @@ namespace Ixrorio.Tests
 			// the path, read once when HelpManager is first touched, is pointed at the shipped page.
 			int shown = HelpManager.CountHelpShown;
 			typeof(HelpManager).GetField("helpFilePath", BindingFlags.Static | BindingFlags.NonPublic)
-				.SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Default", "1930821716"));
+				.SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Default", f.aj(1930821716)));
 			Click(actions.ShowHelp.Text);
 			Assert.Equal(shown + 1, HelpManager.CountHelpShown);
 		}

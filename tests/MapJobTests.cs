@@ -58,20 +58,22 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void LayoutOptionsAreUncheckedInNormalLayout_AndTheFirstClickShowsThem()
+		public void LayoutOptionsAreUncheckedOutsideTheirStyle_AndTheFirstClickShowsThem()
 		{
 			NewMap("Hire a cook");
 			actions.LayoutShowChildren.Update();
 			Assert.False(actions.LayoutShowChildren.Checked);
 			Run(actions.LayoutShowChildren);
-			actions.LayoutShowChildren.Update();
-			Assert.True(actions.LayoutShowChildren.Checked);
-			actions.LayoutContext.Update();
-			Assert.True(actions.LayoutContext.Checked);
+			actions.UIActionList.UpdateAll();
+			Assert.True(actions.LayoutShowChildren.Checked && actions.LayoutContext.Checked);
+			Assert.False(actions.LayoutShowAncestors.Checked);
+			Run(actions.LayoutPath);
+			actions.UIActionList.UpdateAll();
+			Assert.False(actions.LayoutShowChildren.Checked);
 		}
 
 		[Fact]
-		public void AnImageGoesIntoTheSelectedBox_OrWithNothingSelectedMakesAPictureOnlyBox()
+		public void AnImageGoesIntoTheSelectedBox_OrWithNothingSelectedMakesAPictureOnlyBox_WhoseTextShowsBelowIt()
 		{
 			string folder = NewFolder();
 			string picture = Path.Combine(folder, "inserted.png");
@@ -91,6 +93,9 @@ namespace Ixrorio.Tests
 			Assert.True(image.IsPureImage);
 			actions.ClearNodeImage.Update();
 			Assert.False(actions.ClearNodeImage.Enabled);
+			int pictureHeight = view.GetPresentation(image).Rectangle.Height;
+			app.SetText(image, "Sunset");
+			Assert.True(image.IsPureImage && view.GetPresentation(image).Rectangle.Height > pictureHeight);
 		}
 
 		[Fact]

@@ -5,6 +5,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DevComponents.DotNetBar.Controls;
 using Ixrorio.App;
 using Ixrorio.AppAndViews.Interfaces;
@@ -65,9 +66,9 @@ namespace Ixrorio.Tests
 					Controls(wizard).OfType<TextBox>().First(t => t.Name == "tbxMessage").Text = "Have a look";
 					next.PerformClick();
 				}
-				string mail = Directory.GetFiles(Path.Combine(server.Data, "mail")).Select(File.ReadAllText).Single(m => m.Contains("bob@"));
-				Assert.Contains("To: jane@example.com, bob@example.com, carol@example.org", mail);
-				Assert.Contains("Have a look", mail);
+				XElement mail = server.Sent("EmailFromHive");
+				Assert.Equal(new[] { "jane@example.com", "bob@example.com; carol@example.org", "Have a look" },
+					new[] { "emailAddress", "recipients", "message" }.Select(field => mail.Elements().Single(e => e.Name.LocalName == field).Value));
 			}
 		}
 

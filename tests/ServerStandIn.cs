@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+using System.Xml.Linq;
 
 namespace Ixrorio.Tests
 {
@@ -63,6 +64,19 @@ namespace Ixrorio.Tests
 		{
 			lock (requests)
 				return requests.Count(r => r == request);
+		}
+
+		/// <summary>The body of the last call of the operation, as the stand-in received it.</summary>
+		public XElement Sent(string operation)
+		{
+			for (int i = 0; i < 50; i++, Thread.Sleep(100))
+				lock (requests)
+				{
+					XElement body = requests.Where(r => r != null && r.StartsWith("<")).Select(XElement.Parse).LastOrDefault(e => e.Name.LocalName == operation);
+					if (body != null)
+						return body;
+				}
+			return null;
 		}
 
 		public void Dispose()

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -6,6 +8,7 @@ using DevComponents.DotNetBar.Controls;
 using Ixrorio.App;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.bCisive.Gui;
+using Ixrorio.PowerPoint.Model;
 using Ixrorio.TemplateConverter;
 using Ixrorio.SimpleModel.Interfaces;
 using Xunit;
@@ -52,7 +55,7 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void TheTemplateEditorAsksBeforeLoadingATemplate_AndSavesOneThatLoadsBack()
+		public void TheTemplateEditorAsksBeforeLoadingATemplate_AndSavesOneThatLoadsBack_WithoutTheSlides()
 		{
 			INode claim = NewMap("Plan a garden");
 			Run(actions.AppEditThemesAction);
@@ -66,14 +69,27 @@ namespace Ixrorio.Tests
 			load.PerformClick();
 			Assert.Equal("Goal", app.GetRoots().Single().GetFirstChild().PlainText);
 
+			// The caption typed stays when the next Load is cancelled; the slides stay out of the template.
+			TemplateProperties typed = (TemplateProperties)Controls(editor).OfType<PropertyGrid>().First(g => g.Name == "PG_TemplateProperties").SelectedObject;
+			typed.Caption = "Garden steps";
+			Child(app.GetRoots().Single().GetFirstChild(), "Dig the beds");
+			using (MemoryStream png = new MemoryStream())
+			{
+				new Bitmap(8, 8).Save(png, ImageFormat.Png);
+				app.PowerPoint.AddSlide("Goal", Content.Image, "Goal", png);
+			}
+			AnswerFileDialog("Open", steps, "Cancel");
+			load.PerformClick();
+			Assert.Equal("Garden steps", typed.Caption);
 			string folder = NewFolder();
 			AnswerFileDialog("Save", Path.Combine(folder, "Mine.bmapt"));
 			Controls(editor).OfType<ButtonX>().First(b => b.Text == "Save").PerformClick();
 			LoadShippedTemplates();
 			TemplateGroup group = new TemplateGroup(app, folder, new MockFileDialogMgmt());
 			group.LoadTemplates();
-			((MasterApp)app).RunTemplateScript(group.FindByName("Steps"));
+			((MasterApp)app).RunTemplateScript(group.FindByName("Garden steps"));
 			Assert.Equal("Step 3", app.GetRoots().Last().GetFirstChild().GetFirstChild().GetFirstChild().GetFirstChild().PlainText);
+			Assert.Equal(1, app.PowerPoint.Length);
 		}
 
 		[Fact]

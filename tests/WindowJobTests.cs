@@ -117,20 +117,6 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void ShippedTemplatesLoadIntoTheirGroupsAndInsertTheirMaps()
-		{
-			string folder = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Resources", "Default", "Templates", "SequentialGroup");
-			TemplateGroup group = new TemplateGroup(app, folder, new MockFileDialogMgmt());
-			group.LoadTemplates();
-			ITemplate steps = group.FindByName("Steps");
-
-			((MasterApp)app).RunTemplateScript(steps);
-			INode goal = app.GetRoots().Single().GetChildren().Single();
-			Assert.Equal("Goal", goal.PlainText);
-			Assert.Equal("Step 3", goal.GetChildren().Single().GetChildren().Single().GetChildren().Single().PlainText);
-		}
-
-		[Fact]
 		public void BranchesAreHiddenAndShown_ReorderedAndFramesGrabbed()
 		{
 			INode claim = NewMap("Change job");

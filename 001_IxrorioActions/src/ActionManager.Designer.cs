@@ -1803,7 +1803,7 @@ namespace Ixrorio.Actions
             resources.ApplyResources(this.Exit, "Exit");
             this.Exit.Visible = true;
             this.Exit.ExecuteAction += delegate(object a, System.EventArgs b) {
-                this.App.InstanceManager.CloseAllInstances();
+                this.App.InstanceServices.InteractiveExit();
             };
             // 
             // PanLeftWithSelection
@@ -2144,6 +2144,9 @@ namespace Ixrorio.Actions
             resources.ApplyResources(this.AddView, "AddView");
             this.AddView.Visible = true;
             this.AddView.ExecuteAction += AddView_ExecuteAction;
+            this.AddView.UpdateAction += delegate(object a, System.EventArgs b) {
+                this.AddView.Enabled = ViewNotNull;
+            };
             // 
             // ReloadTemplates
             // 

@@ -385,9 +385,10 @@ namespace Ixrorio.Actions
                 layout.SetLayoutStyle(root, style);
         }
 
+        /// <summary>Checked when the map has the option in its style: ancestors and descendants belong to Path, children and parent to Context.</summary>
         protected void UpdateLayout(Action action, LayoutOptions option)
         {
-            UpdateLayoutStyle(action, LayoutStyle.Context, LayoutStyle.Path);
+            UpdateLayoutStyle(action, (option & (LayoutOptions.ShowAncestors | LayoutOptions.ShowDescendants)) != 0 ? LayoutStyle.Path : LayoutStyle.Context);
             action.Checked = action.Checked && (CurrentFernView.LayoutManager.GetOptions(CurrentFernView.Selection.MyRoot) & option) != 0;
         }
 

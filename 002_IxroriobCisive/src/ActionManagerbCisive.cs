@@ -29,6 +29,7 @@ namespace Ixrorio.bCisive
 					viewer.Show(App.Gui, 640, 480, new Uri(Constants.BROWSER_ERROR_PAGE));
 			});
 			GettingStarted = Add("GettingStarted", "Getting Started", StartFromTemplate);
+			GettingStarted.UpdateAction += delegate { GettingStarted.Enabled = ViewNotNull; };
 			DecisionSummaryIncludeAnalysis = Add("DecisionSummaryIncludeAnalysis", "Include Analysis", delegate
 			{
 				DecisionSummaryIncludeAnalysis.Checked = !DecisionSummaryIncludeAnalysis.Checked;

@@ -108,6 +108,12 @@ namespace Ixrorio.Views.Fern
             get { return Node.ImageKey != string.Empty && ImageCache.ContainsImage(Node.ImageKey) ? ImageCache.GetImage(Node.ImageKey) : null; }
         }
 
+        /// <summary>A picture-only box keeps no room for an empty text: its picture stands alone, with any text it has below it.</summary>
+        private bool PictureOnly
+        {
+            get { return Node.IsPureImage && Picture != null; }
+        }
+
         private bool IsNote
         {
             get { return Node.Flavor.Is(NodeFlavor.Note); }
@@ -136,7 +142,7 @@ namespace Ixrorio.Views.Fern
             using (Font bold = new Font(font, FontStyle.Bold))
             {
                 SizeF heading = ShownHeading == string.Empty ? SizeF.Empty : g.MeasureString(ShownHeading, bold, MaxTextWidth);
-                string body = Node.BodyText == string.Empty && ShownHeading == string.Empty ? "M" : Node.BodyText;
+                string body = Node.BodyText == string.Empty && ShownHeading == string.Empty && !PictureOnly ? "M" : Node.BodyText;
                 SizeF text = g.MeasureString(body, font, MaxTextWidth);
                 SizeF link = Node.Hyperlink.Text == string.Empty ? SizeF.Empty : g.MeasureString(Node.Hyperlink.Text, font, MaxTextWidth);
                 float width = Math.Max(Math.Max(heading.Width, text.Width), link.Width);
@@ -145,10 +151,8 @@ namespace Ixrorio.Views.Fern
                 if (picture != null)
                 {
                     int w = ImageWidth, h = w * picture.Height / Math.Max(1, picture.Width);
-                    if (Node.IsPureImage)
-                        width = height = 0;
                     width = Math.Max(width, w);
-                    height += h + (Node.IsPureImage ? 0 : Padding);
+                    height += h + (height > 0 ? Padding : 0);
                 }
                 Width = Math.Max(IsNote ? 80 : DefaultWidth / 2, (int)Math.Ceiling(width) + 2 * Padding);
                 Height = Math.Max(IsNote ? 24 : 28, (int)Math.Ceiling(height) + 2 * Padding);
@@ -224,8 +228,6 @@ namespace Ixrorio.Views.Fern
                 g.DrawImage(picture, new Rectangle(r.Left + (r.Width - w) / 2, (int)y, w, h));
                 y += h + Padding;
             }
-            if (Node.IsPureImage && picture != null)
-                return;
             Brush text = isGhost ? Brushes.Gray : Brushes.Black;
             using (Font font = Font)
             using (Font bold = new Font(font, FontStyle.Bold))
@@ -237,7 +239,7 @@ namespace Ixrorio.Views.Fern
                     DrawText(g, ShownHeading, bold, text, left, width, ref y, format);
                 if (Node.BodyText != string.Empty)
                     DrawText(g, Node.BodyText, font, text, left, width, ref y, format);
-                else if (ShownHeading == string.Empty && Node.EditPrompt != null && Node.EditPrompt != string.Empty)
+                else if (ShownHeading == string.Empty && !PictureOnly && Node.EditPrompt != null && Node.EditPrompt != string.Empty)
                     g.DrawString(Node.EditPrompt, font, Brushes.Gray, new RectangleF(left, y, width, font.Height + 1), format);
                 if (Node.Hyperlink.Text != string.Empty)
                     using (Font link = new Font(font, FontStyle.Underline))

@@ -151,7 +151,11 @@ namespace Ixrorio.Views.Fern
             }
             INode first = ((Ixrorio.App.AppClipboard)App.Clipboard).Paste();
             if (first != null)
+            {
                 SetSelection(first);
+                // Selected as it was made, before its children: the view goes to where it now stands.
+                canvas.EnsureVisible(GetControllerNode(first).Presentation.Rectangle);
+            }
         }
 
         public override bool CanDeleteSelection(bool recursive)

@@ -108,12 +108,15 @@ namespace Ixrorio.Views.Fern
             {
                 LayoutNode n = pair.Key;
                 ControllerNode c = pair.Value;
+                // The box in the middle of its layout node, which is widened on both sides by the room for its notes.
                 Rectangle r = Place(o, n);
-                c.Presentation.X = r.X;
-                c.Presentation.Y = r.Y;
+                c.Presentation.X = r.X + (r.Width - c.Presentation.Width) / 2;
+                c.Presentation.Y = r.Y + (r.Height - c.Presentation.Height) / 2;
                 c.leftNeighbour = n.LayoutInfo.LeftNeighbour == null || !boxes.ContainsKey(n.LayoutInfo.LeftNeighbour) ? null : boxes[n.LayoutInfo.LeftNeighbour];
                 c.rightNeighbour = n.LayoutInfo.RightNeighbour == null || !boxes.ContainsKey(n.LayoutInfo.RightNeighbour) ? null : boxes[n.LayoutInfo.RightNeighbour];
-                c.edgeToOffset = n.EdgeToOffset;
+                // Spread edges keep to the parent's box, not to the room its layout node has for notes.
+                c.edgeToOffset = n.Parent == null || n.Parent.Width == 0 ? n.EdgeToOffset
+                    : n.EdgeToOffset * (sideways ? c.Parent.Presentation.Height : c.Parent.Presentation.Width) / n.Parent.Width;
                 c.edgeMinHeadGap = n.EdgeMinHeadGap;
             }
             // Move the map so its first box lies at the anchor.
@@ -146,9 +149,9 @@ namespace Ixrorio.Views.Fern
         {
             int w = sideways ? c.Presentation.Height : c.Presentation.Width;
             int h = sideways ? c.Presentation.Width : c.Presentation.Height;
-            // Room beside the box for its notes, which PlaceNotes puts there after the layout.
+            // Room beside the box for its notes, which PlaceNotes puts there after the layout, and as much on the other side.
             foreach (ControllerNode note in c.notes)
-                w = Math.Max(w, sideways ? c.Presentation.Height + 10 + note.Presentation.Height : c.Presentation.Width + 14 + note.Presentation.Width);
+                w = Math.Max(w, sideways ? c.Presentation.Height + 2 * (10 + note.Presentation.Height) : c.Presentation.Width + 2 * (14 + note.Presentation.Width));
             LayoutNode n = parent == null ? new LayoutNode(Point.Empty, w, h, 0) : new LayoutNode(parent, false, w, h, 0);
             boxes[n] = c;
             return n;

@@ -114,11 +114,8 @@ namespace Ixrorio.App
                 
         public void CloseAllInstances()
         {
-            foreach (var instance in instances_.ToArray()) {
+            foreach (var instance in instances_.ToArray())
                  instance.Gui.Exit();
-                 if (Contains(instance))
-                     break; // the user cancelled closing it
-            }
         } // CloseAllInstances
 
 

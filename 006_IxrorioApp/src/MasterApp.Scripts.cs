@@ -44,8 +44,8 @@ namespace Ixrorio.App
             RunScript(t.Script);
         }
 
-        /// <summary>The script lines of the whole workspace: each map and its place in the current view.</summary>
-        public List<IContentLine> ToScriptLines()
+        /// <summary>The script lines of the whole workspace: each map and its place in the current view, and the document's slides unless left out.</summary>
+        public List<IContentLine> ToScriptLines(bool withSlides = true)
         {
             List<IContentLine> lines = new List<IContentLine>();
             int count = 0;
@@ -61,16 +61,17 @@ namespace Ixrorio.App
                 }
             }
             // The window's part of the document: its slides, as lines of the script.
-            if (gui != null)
+            if (gui != null && withSlides)
                 foreach (string line in gui.ToPersistance().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
                     lines.Add(ContentLine.Line(line));
             return lines;
         }
 
+        /// <summary>The maps of the workspace as a template's script: the slides go with the saved document alone.</summary>
         public string ToScript()
         {
             StringBuilder sb = new StringBuilder();
-            foreach (IContentLine line in ToScriptLines())
+            foreach (IContentLine line in ToScriptLines(false))
                 sb.Append(line).Append('\n');
             return sb.ToString();
         }

@@ -121,6 +121,9 @@ namespace Ixrorio.TemplateConverter
             if (ext == _app.InstanceServices.DocumentType.FileExtension) {
                 LoadFile(path);
             } else if (ext == Constants.TEMPLATE_FILE_EXT || ext == ".rtnlt") {
+                // As opening another file does: a changed document is offered for saving first; Cancel leaves the document and the editor as they were.
+                if (_app.InstanceServices.InteractiveClose() == IxrorioDialogResult.Cancel)
+                    return;
                 LoadTemplateScript(path);
                 SetType(GetMatch());
                 TemplateProperties.UpdateFrom(Template);
@@ -167,9 +170,6 @@ namespace Ixrorio.TemplateConverter
 
         protected virtual void LoadTemplateScript(string path)
         {
-            // As opening another file does: a changed document is offered for saving first, and kept on Cancel.
-            if (_app.InstanceServices.InteractiveClose() == IxrorioDialogResult.Cancel)
-                return;
             TemplateGroup templateGroup = new TemplateGroup(_app, Path.GetDirectoryName(path),
                                                                 new MockFileDialogMgmt());
             _app.ScriptManager.SetVariable("Group", templateGroup);

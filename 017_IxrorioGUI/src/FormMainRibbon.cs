@@ -36,7 +36,7 @@ namespace Ixrorio.GUI
         private readonly ActionManagerbCisive actions;
         private readonly InstanceServices services;
         private readonly RibbonControl ribbon = new RibbonControl { Dock = DockStyle.Top, Height = 154 };
-        // Sized before its splitter is placed: a splitter beyond a new container's width is pulled back, and the template panel stayed too narrow for its headings.
+        // Sized before its splitter is placed, as a splitter beyond a container's width is pulled back: the template panel keeps room for its headings.
         private readonly SplitContainer outer = new SplitContainer { Dock = DockStyle.Fill, Size = new Size(800, 600), SplitterDistance = 210, FixedPanel = FixedPanel.Panel1 };
         private readonly SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel2 };
         private readonly OutputPanelbCisive outputPanel = new OutputPanelbCisive { Dock = DockStyle.Fill };
@@ -187,17 +187,32 @@ namespace Ixrorio.GUI
         }
 
         /// <summary>
-        /// The window's shortcuts work wherever its focus is (KeyPreview): the canvas and its text editor hand
-        /// their keys to the actions themselves, and a text box keeps its own keys.
+        /// Keys that no control of their own takes go to the map, as from its canvas (KeyPreview): after a dialog
+        /// or a click beside the canvas, the shortcuts run and typing edits the selected box. The canvas and its
+        /// text editor hand their keys to the actions themselves; a text box, list, combo box or slider keeps its keys.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
+            if (e.Handled || !MapTakesKeys())
+                return;
+            app.KeyDown(view.Canvas, e);
+            e.SuppressKeyPress = e.Handled;
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (!e.Handled && MapTakesKeys())
+                view.KeyPress(view.Canvas, e);
+        }
+
+        private bool MapTakesKeys()
+        {
             Control focused = ActiveControl;
             while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
                 focused = ((ContainerControl)focused).ActiveControl;
-            if (!e.Handled && !view.Canvas.ContainsFocus && !(focused is TextBoxBase) && actions.UIActionList.ProcessShortcut(e.KeyData))
-                e.Handled = e.SuppressKeyPress = true;
+            return !view.Canvas.ContainsFocus && !(focused is TextBoxBase || focused is ListControl || focused is ListView || focused is TrackBar);
         }
 
         protected override void OnShown(EventArgs e)
@@ -257,11 +272,12 @@ namespace Ixrorio.GUI
             show(null, EventArgs.Empty);
         }
 
-        private void AddButton(ToolStrip strip, string text, EventHandler click)
+        private ToolStripButton AddButton(ToolStrip strip, string text, EventHandler click)
         {
             ToolStripButton button = new ToolStripButton(text);
             button.Click += click;
             strip.Items.Add(button);
+            return button;
         }
 
         private ToolStripDropDownButton AddMenu(ToolStrip strip, string text, Func<IEnumerable<ToolStripItem>> items)
@@ -308,7 +324,7 @@ namespace Ixrorio.GUI
             Mirror(guides, a.PrintMultiPageGuides);
             file.Items.Add(guides);
             Add(file, null, a.ExportAsImage, a.ExportAsTextOutline, a.ExportAsBundle, a.CopyAsHtml, a.TextOutlineCopyAll);
-            AddButton(file, "Upload...", delegate { ShowUploadToHiveWizard(); });
+            Mirror(AddButton(file, "Upload...", delegate { ShowUploadToHiveWizard(); }), a.ExportAsBundle);
             AddButton(file, "Save Slides...", delegate { SaveSlides(); });
             AddButton(file, "Slide Show", delegate
             {

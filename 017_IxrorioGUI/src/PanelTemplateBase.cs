@@ -95,12 +95,13 @@ namespace Ixrorio.GUI
 
         private readonly System.Collections.Generic.List<string> collapsed = new System.Collections.Generic.List<string>();
 
-        /// <summary>Adds the template's boxes to the map, as one step to undo.</summary>
+        /// <summary>Adds the template's boxes to the map, as one step to undo; the map then takes the keys.</summary>
         public void Insert(ITemplate template)
         {
             app.StartBlock();
             app.RunTemplateScript(template);
             app.EndBlock();
+            gui.GiveFocus();
         }
 
         protected override void OnResize(EventArgs e)

@@ -23,6 +23,7 @@ namespace DevComponents.DotNetBar
 		public RibbonControl()
 		{
 			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+			SetStyle(ControlStyles.Selectable, false);
 			items.Changed += delegate { Hook(); ShowSelected(); };
 		}
 

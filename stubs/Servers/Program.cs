@@ -10,6 +10,7 @@
  * serves the bundle or lists the folder (a private map only with ?message=<link message>).
  * EmailFromHive writes the mail (to the uploader and the others named) as an .eml file into <data>/mail
  * and answers "" (sent).
+ * Each request is reported on the standard output: its method and path, and the body of a SOAP call.
  * The licence service always refuses: every call gets a SOAP fault, no licence is ever issued.
  */
 using System;
@@ -66,6 +67,7 @@ class Program
 		XElement body;
 		using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
 			body = XDocument.Parse(reader.ReadToEnd()).Root.Elements().First(e => e.Name.LocalName == "Body").Elements().First();
+		Console.WriteLine(body.ToString(SaveOptions.DisableFormatting));
 		if (path == "LicenceService")
 			Fault(context, "The licence service refuses " + body.Name.LocalName + ": it issues no licences.");
 		else if (path == "BickrAPI" && body.Name == XName.Get("UploadToHive", BickrNamespace))

@@ -744,7 +744,7 @@ namespace Ixrorio.bCisive.Gui
             this.btnEndPoints.AccessibleRole = System.Windows.Forms.AccessibleRole.CheckButton;
             this.btnEndPoints.BackColor = System.Drawing.Color.Transparent;
             this.btnEndPoints.ColorTable = DevComponents.DotNetBar.eButtonColor.BlueOrb;
-            // Not "btnUnfilled": Mono's resources ignore case, so that key is btnSpread's "btnunfilled" and put both buttons in one place.
+            // Its own key: Mono's resources ignore case, and "btnUnfilled" is btnSpread's "btnunfilled", which would place both buttons alike.
             resources.ApplyResources(this.btnEndPoints, "btnEndPoints");
             this.btnEndPoints.Image = ((System.Drawing.Image)(resources.GetObject("btnEndPoints.Image")));
             this.btnEndPoints.ImageFixedSize = new System.Drawing.Size(50, 30);

@@ -174,7 +174,7 @@ namespace Ixrorio.PowerPoint.View
 				if (_targetIndex > itemMove.Index)
 					_targetIndex -= 1;
 				Items.Remove(itemMove);
-				// Mono's list view sorts on Insert, which put the item back: the sorter waits until it is in place.
+				// Mono's list view sorts on Insert, which would put the item back: the sorter waits until it is in place.
 				System.Collections.IComparer sorter = ListViewItemSorter;
 				ListViewItemSorter = null;
 				Items.Insert(_targetIndex, itemMove);
