@@ -29,7 +29,7 @@ namespace Ixrorio.Tests
 			Assert.False(actions.Save.Enabled);
 			Assert.False(view.Canvas.Enabled);
 			Assert.False(actions.AddView.Enabled || actions.GettingStarted.Enabled);
-			Assert.False(Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>()).First(b => b.Text == "Upload...").Enabled);
+			Assert.False(RibbonButton("Upload...").Enabled);
 
 			Run(actions.NewDocument);
 			Assert.True(view.Canvas.Enabled);

@@ -94,10 +94,16 @@ namespace Ixrorio.Tests
 			}
 		}
 
+		/// <summary>The window's ribbon button with the text.</summary>
+		protected ToolStripButton RibbonButton(string text)
+		{
+			return Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>()).First(b => b.Text == text);
+		}
+
 		/// <summary>Clicks the window's ribbon button with the text.</summary>
 		protected void Click(string text)
 		{
-			Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>()).First(b => b.Text == text).PerformClick();
+			RibbonButton(text).PerformClick();
 		}
 
 		/// <summary>Clicks the item of the window's ribbon menu with the menu's text.</summary>
