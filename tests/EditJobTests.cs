@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Ixrorio.SimpleModel.Interfaces;
@@ -115,8 +114,8 @@ namespace Ixrorio.Tests
 		/// <summary>A key pressed in the window, as its key preview gets it.</summary>
 		void Press(Keys key, char typed)
 		{
-			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { new KeyEventArgs(key) });
-			typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { new KeyPressEventArgs(typed) });
+			Raise(window, "OnKeyDown", new KeyEventArgs(key));
+			Raise(window, "OnKeyPress", new KeyPressEventArgs(typed));
 		}
 
 		[Fact]

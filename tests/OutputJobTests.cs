@@ -135,8 +135,7 @@ namespace Ixrorio.Tests
 			System.Drawing.Point at = list.PointToScreen(new System.Drawing.Point(target.X + 5, gap < list.Items.Count ? target.Top + 2 : target.Bottom - 2));
 			DragEventArgs drag = new DragEventArgs(new DataObject(list.Items[from]), 1, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
 			foreach (string step in new[] { "OnDragOver", "OnDragDrop" })
-				typeof(Control).GetMethod(step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-					.Invoke(list, new object[] { drag });
+				Raise(list, step, drag);
 		}
 	}
 }

@@ -57,7 +57,7 @@ namespace Ixrorio.Tests
 			actions.ExtendDown.Update();
 			Assert.False(actions.ExtendDown.Enabled);
 			// A double-click of the user on the empty canvas.
-			view.Canvas.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view.Canvas, new object[] { System.EventArgs.Empty });
+			Raise(view.Canvas, "OnDoubleClick", System.EventArgs.Empty);
 			Assert.Single(app.GetRoots());
 			Run(actions.ToggleWorkspaceLock);
 			Run(actions.ExtendDown);

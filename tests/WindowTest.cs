@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews.Interfaces;
@@ -100,6 +101,12 @@ namespace Ixrorio.Tests
 			return Controls(window).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripButton>()).First(b => b.Text == text);
 		}
 
+		/// <summary>Raises a control's event as the window system does, through its protected On... method.</summary>
+		protected static void Raise(Control control, string method, EventArgs e)
+		{
+			typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+		}
+
 		/// <summary>Clicks the window's ribbon button with the text.</summary>
 		protected void Click(string text)
 		{
@@ -119,7 +126,7 @@ namespace Ixrorio.Tests
 		/// <summary>Answers the next modal windows (message boxes), one button each, as a user would.</summary>
 		protected static void Answer(params string[] buttons)
 		{
-			AnswerDialogs(buttons.Select(b => new KeyValuePair<Action<Form>, string>(null, b)));
+			AnswerDialogs(buttons.Select(b => Step(b)).ToArray());
 		}
 
 		/// <summary>Answers the next file dialog (types the file name and clicks the button), then the message boxes after it.</summary>
@@ -137,8 +144,7 @@ namespace Ixrorio.Tests
 		/// <summary>Answers the next modal window (fills it in and clicks the button), then the message boxes after it.</summary>
 		protected static void AnswerForm(Action<Form> fill, string button, params string[] thenButtons)
 		{
-			AnswerDialogs(new[] { new KeyValuePair<Action<Form>, string>(fill, button) }
-				.Concat(thenButtons.Select(b => new KeyValuePair<Action<Form>, string>(null, b))));
+			AnswerDialogs(new[] { Step(button, fill) }.Concat(thenButtons.Select(b => Step(b))).ToArray());
 		}
 
 		/// <summary>An answer to a modal window: what is filled in, and the button clicked.</summary>
@@ -148,11 +154,6 @@ namespace Ixrorio.Tests
 		}
 
 		protected static void AnswerDialogs(params KeyValuePair<Action<Form>, string>[] answers)
-		{
-			AnswerDialogs((IEnumerable<KeyValuePair<Action<Form>, string>>)answers);
-		}
-
-		static void AnswerDialogs(IEnumerable<KeyValuePair<Action<Form>, string>> answers)
 		{
 			Queue<KeyValuePair<Action<Form>, string>> left = new Queue<KeyValuePair<Action<Form>, string>>(answers);
 			Timer timer = new Timer { Interval = 100 };
