@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -119,7 +120,7 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void KeysBesideTheCanvasGoToTheMap_ATemplateGivesItTheKeys_AComboBoxKeepsItsOwn()
+		public void KeysBesideTheCanvasGoToTheMap_ATemplateGivesItTheKeys_AComboBoxKeepsItsOwn_AndTheShortcutsRunBesideIt()
 		{
 			INode claim = NewMap("Paint the hall");
 			window.Show();
@@ -138,6 +139,16 @@ namespace Ixrorio.Tests
 			Assert.True(Controls(window).OfType<ComboBox>().First().Focus());
 			Press(Keys.Insert, '\0');
 			Assert.Equal(1, claim.ChildCount);
+			view.SetSelection(claim.GetFirstChild());
+			Press(Keys.Delete, '\0');
+			Assert.Equal(1, claim.ChildCount);
+			Press(Keys.F11, '\0');
+			Assert.Equal(FormBorderStyle.None, window.FormBorderStyle);
+			Press(Keys.F11, '\0');
+			string map = Path.Combine(NewFolder(), "Hall.bmap");
+			AnswerFileDialog("Save", map);
+			Press(Keys.Control | Keys.S, '\x13');
+			Assert.True(File.Exists(map));
 		}
 
 		[Fact]

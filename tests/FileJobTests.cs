@@ -39,7 +39,7 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
-		public void ASecondWindowOpens_ClosingOneLeavesTheOther_ExitClosesItsWindowUnlessCancelled()
+		public void ASecondWindowOpens_ClosingOneLeavesTheOther_ExitClosesItsWindowUnlessCancelled_AndTheProgramEndsWithTheLast()
 		{
 			IInstanceManager manager = app.InstanceManager;
 			NewMap("Move to Leeds");
@@ -60,6 +60,15 @@ namespace Ixrorio.Tests
 			Answer("No");
 			Run(second.Actions.Exit);
 			Assert.Equal(new[] { window }, manager.GetOpenInstances().Select(i => i.Gui));
+
+			// The program's message loop ends when its last window closes, whatever other forms are left.
+			Run(actions.NewDocument);
+			second = (FormMainRibbon)manager.GetOpenInstances()[1].Gui;
+			Run(actions.Close);
+			bool ended = false;
+			bCisiveApplication.Instance.ApplicationContext.ThreadExit += delegate { ended = true; };
+			Run(second.Actions.Exit);
+			Assert.True(ended);
 		}
 
 		[Fact]

@@ -93,6 +93,27 @@ namespace Ixrorio.Tests
 		}
 
 		[Fact]
+		public void TheTemplateEditorsLoadOfAMapAsksFirst_CancelLeavesAll_ElseTheMapOpensAndNamesTheTemplate()
+		{
+			INode claim = NewMap("Plant a tree");
+			string map = Path.Combine(NewFolder(), "Orchard.bmap");
+			((MasterApp)app).SaveTo(map);
+			Child(claim, "Dig a hole");
+			Run(actions.AppEditThemesAction);
+			TemplateEditorForm editor = Application.OpenForms.OfType<TemplateEditorForm>().Last();
+			ButtonX load = Controls(editor).OfType<ButtonX>().First(b => b.Text == "Load");
+			TemplateProperties properties = (TemplateProperties)Controls(editor).OfType<PropertyGrid>().First(g => g.Name == "PG_TemplateProperties").SelectedObject;
+			AnswerFileDialog("Open", map, "Cancel");
+			load.PerformClick();
+			Assert.Same(claim, app.GetRoots().Single().GetFirstChild());
+			Assert.Equal(string.Empty, properties.Caption);
+			AnswerFileDialog("Open", map, "No");
+			load.PerformClick();
+			Assert.Equal(0, app.GetRoots().Single().GetFirstChild().ChildCount);
+			Assert.Equal("Orchard", properties.Caption);
+		}
+
+		[Fact]
 		public void CopyAllPutsTheSummaryOnTheClipboardAHeadingOrItemALine_WithTheTickedAnalysis()
 		{
 			INode claim = NewMap("Which car?");

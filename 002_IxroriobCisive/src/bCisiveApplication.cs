@@ -46,7 +46,13 @@ namespace Ixrorio.bCisive.GUI
 			forms.InstanceManager = manager;
 			manager.RegisterDocumentType(DocumentTypeName, new DocumentType("Map", Constants.FILE_EXT,
 				"Maps (*" + Constants.FILE_EXT + ")|*" + Constants.FILE_EXT + "|All files (*.*)|*.*", DocumentTypeName,
-				delegate(IInstanceManager m, string path) { return new FormMainRibbon(m, DocumentTypeName, path); }));
+				delegate(IInstanceManager m, string path)
+				{
+					FormMainRibbon window = new FormMainRibbon(m, DocumentTypeName, path);
+					// The program ends with its last window, even while a control's hidden form (a property grid's drop-down) stays open.
+					window.FormClosed += delegate { if (m.GetOpenInstances().Length == 0) ApplicationContext.ExitThread(); };
+					return window;
+				}));
 			manager.ConstructTemplateManager(DocumentTypeName);
 			manager.GetTemplateManager(DocumentTypeName).ReloadGroups();
 			manager.SelectNewInstanceDocumentType(DocumentTypeName);

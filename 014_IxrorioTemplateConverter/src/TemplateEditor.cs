@@ -133,7 +133,8 @@ namespace Ixrorio.TemplateConverter
 
         public virtual void LoadFile(string path)
         {
-            _app.InstanceServices.CloseAndOpen(path, false);
+            if (!_app.InstanceServices.CloseAndOpen(path, false))
+                return;
             _view = _app.CurrentView as FernView;
             _scriptPath = path;
             TemplateProperties.Script = File.ReadAllText(_scriptPath);
@@ -158,7 +159,6 @@ namespace Ixrorio.TemplateConverter
             } else {
                 TemplateProperties.IsGeneratedImage = true;
             }
-            RunScript();
         }
 
         private void RunScript() {

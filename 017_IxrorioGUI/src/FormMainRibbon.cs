@@ -189,15 +189,21 @@ namespace Ixrorio.GUI
         /// <summary>
         /// Keys that no control of their own takes go to the map, as from its canvas (KeyPreview): after a dialog
         /// or a click beside the canvas, the shortcuts run and typing edits the selected box. The canvas and its
-        /// text editor hand their keys to the actions themselves; a text box, list, combo box or slider keeps its keys.
+        /// text editor hand their keys to the actions themselves; a text box keeps its keys; a list, combo box or
+        /// slider keeps the keys it uses, and the window's Ctrl, Alt and function key shortcuts run beside it.
         /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (e.Handled || !MapTakesKeys())
+            if (e.Handled || view.Canvas.ContainsFocus || FocusedControl() is TextBoxBase)
                 return;
-            app.KeyDown(view.Canvas, e);
-            e.SuppressKeyPress = e.Handled;
+            if (MapTakesKeys())
+            {
+                app.KeyDown(view.Canvas, e);
+                e.SuppressKeyPress = e.Handled;
+            }
+            else if ((e.Control || e.Alt || e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F24) && actions.UIActionList.ProcessShortcut(e.KeyData))
+                e.Handled = e.SuppressKeyPress = true;
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
@@ -209,10 +215,16 @@ namespace Ixrorio.GUI
 
         private bool MapTakesKeys()
         {
+            Control focused = FocusedControl();
+            return !view.Canvas.ContainsFocus && !(focused is TextBoxBase || focused is ListControl || focused is ListView || focused is TrackBar);
+        }
+
+        private Control FocusedControl()
+        {
             Control focused = ActiveControl;
             while (focused is ContainerControl && ((ContainerControl)focused).ActiveControl != null)
                 focused = ((ContainerControl)focused).ActiveControl;
-            return !view.Canvas.ContainsFocus && !(focused is TextBoxBase || focused is ListControl || focused is ListView || focused is TrackBar);
+            return focused;
         }
 
         protected override void OnShown(EventArgs e)
