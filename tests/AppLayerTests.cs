@@ -27,8 +27,8 @@ namespace Ixrorio.Tests
 			Assert.Equal(header, longForm.ToString());
 			Assert.True(longForm.CanBeLoadedBy(new FileFormat(100, 1)));
 			Assert.False(longForm.CanBeLoadedBy(new FileFormat(99, 9)));
-			Assert.False(longForm.UsesFutureFeatures());
-			Assert.True(new FileFormatDetails("@DocFormat 2.16 backto 2.15 usesfuturefeaturesfrom 2.16", Prefix).UsesFutureFeatures());
+			Assert.True(longForm.UsesFutureFeatures());
+			Assert.False(shortForm.UsesFutureFeatures());
 		}
 
 		[Theory]

@@ -32,9 +32,13 @@ namespace Ixrorio.Tests
 			window.Show();
 			Drag(vet, view.GetControllerNode(walks).Presentation.Center);
 			Assert.Same(walks, vet.Parent);
+			INode food = Child(claim, "Food");
+			app.SetTag(food, "ClumpLeft", true);
 			Rectangle top = view.GetControllerNode(claim).Presentation.Rectangle;
 			Drag(walks, new Point(top.X + top.Width / 2, top.Top - 10));
+			// The clump of the dragged box goes above, and the top box under its first box.
 			Assert.Same(walks, claim.Parent);
+			Assert.Same(walks.Parent, food.Parent);
 		}
 
 		[Fact]

@@ -85,12 +85,21 @@ namespace Ixrorio.Tests
 			LayoutNode c;
 			LayoutNode root = Tree(out c);
 			c.Context = Contextification.Parent;
-			new LayoutAlgorithm { LayoutMode = LayoutModeEnum.Phantom }.Execute(root);
+			var algorithm = new LayoutAlgorithm { LayoutMode = LayoutModeEnum.Phantom };
+			algorithm.Execute(root);
 
 			Assert.Equal(2, c.Children.Count);
 			Assert.DoesNotContain(root.Descendants, n => n.IsDummyRoot);
 			LayoutNode a3 = root.Children[0].Children[2], b1 = root.Children[1].Children[0];
 			Assert.True(b1.X - (a3.X + a3.Width) >= BranchSeparation);
+			Assert.Null(Ixrorio.Layout.Tree.GetInternalAncestor(root));
+
+			// The same algorithm, set to another mode, places a tree as a new one does.
+			LayoutNode again = Tree(out c), fresh = Tree(out c);
+			algorithm.LayoutMode = LayoutModeEnum.Grouping;
+			algorithm.Execute(again);
+			new LayoutAlgorithm { LayoutMode = LayoutModeEnum.Grouping }.Execute(fresh);
+			Assert.Equal(Places(fresh).Values, Places(again).Values);
 		}
 
 		[Fact]

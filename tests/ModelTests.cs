@@ -159,6 +159,15 @@ namespace Ixrorio.Tests
 				"svc_node_rating(\"Accept\")",
 				"svc_node_property(\"ClumpLeft\", \"false\")",
 			}, script);
+
+			// A box of a clump gives its own branch; a lone box and an empty map have no essay type of another.
+			INode also = Box("also");
+			claim.AttachChildLast(also);
+			also.SetTag("ClumpLeft", true);
+			Assert.Equal("svc_node_text(\"because\")", reason.ToScript("c", false, true).Select(l => l.ToString()).Single(l => l.StartsWith("svc_node_text")));
+			also.DetachFromParent();
+			Assert.Equal(string.Empty, also.EssayType);
+			Assert.StartsWith("e_0 = same_page", model.Create(NodeFlavor.MapNode).ToScript("e", false, true)[0].ToString());
 		}
 	}
 }

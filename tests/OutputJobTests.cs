@@ -30,17 +30,27 @@ namespace Ixrorio.Tests
 					picture.Save(png, ImageFormat.Png);
 				app.PowerPoint.AddSlide("Open a cafe", Content.TextOutline, "Open a cafe\r\n  Coffee\r\n", png);
 			}
+			// Undone and redone, the slide keeps its outline and follows the footer and its layout.
+			app.CommandManager.Undo();
+			Assert.Equal(0, app.PowerPoint.Length);
+			app.CommandManager.Redo();
+			Slide slide = app.PowerPoint.Presentation[0];
+			int height = slide.ContentArea.Height;
+			app.PowerPoint.Presentation.SetFooter("Plan", false);
+			Assert.True(slide.ContentArea.Height < height);
+			app.PowerPoint.SetSlideLayout(0, SlideLayout.ContentRight);
+			Assert.Equal(slide.TitleArea.X + slide.TitleArea.Width / 2, slide.ContentArea.X);
 			string folder = NewFolder();
+			string pptx = Path.Combine(folder, "cafe.pptx");
+			Assert.True(app.PowerPoint.Save(pptx));
+			using (ZipArchive zip = ZipFile.OpenRead(pptx))
+				Assert.Contains("Coffee", new StreamReader(zip.Entries.First(e => e.FullName.StartsWith("ppt/slides/slide")).Open()).ReadToEnd());
+
 			string map = Path.Combine(folder, "cafe.bmap");
 			((MasterApp)app).SaveTo(map);
 			Assert.True(window.InstanceServices.CloseAndOpen(map));
 			Assert.Equal(1, app.PowerPoint.Length);
 			Assert.Equal("Open a cafe", app.PowerPoint.Presentation[0].Title);
-
-			string pptx = Path.Combine(folder, "cafe.pptx");
-			Assert.True(app.PowerPoint.Save(pptx));
-			using (ZipArchive zip = ZipFile.OpenRead(pptx))
-				Assert.Contains("Coffee", new StreamReader(zip.Entries.First(e => e.FullName.StartsWith("ppt/slides/slide")).Open()).ReadToEnd());
 		}
 
 		[Fact]
@@ -54,7 +64,9 @@ namespace Ixrorio.Tests
 					wizard.Show();
 					Button next = Controls(wizard).OfType<Button>().First(b => b.Text == "Next >");
 					Controls(wizard).OfType<CheckBoxX>().First(c => c.Name == "cbxAgreeToTerms").Checked = true;
+					Controls(wizard).OfType<TextBox>().First(t => t.Name == "tbxPasswordOptional").Text = "typed, then no password chosen";
 					next.PerformClick();
+					Assert.Equal(string.Empty, server.Sent("UploadToHive").Elements().Single(e => e.Name.LocalName == "password").Value);
 					string link = Controls(wizard).OfType<LinkLabel>().First(l => l.Name == "lnkLink").Text;
 					Assert.StartsWith(server.Url + "hive/", link);
 					Assert.True(new WebClient().DownloadData(link).Length > 0);
@@ -69,6 +81,51 @@ namespace Ixrorio.Tests
 				XElement mail = server.Sent("EmailFromHive");
 				Assert.Equal(new[] { "jane@example.com", "bob@example.com; carol@example.org", "Have a look" },
 					new[] { "emailAddress", "recipients", "message" }.Select(field => mail.Elements().Single(e => e.Name.LocalName == field).Value));
+			}
+		}
+
+		[Fact]
+		public void TheWebBundleWizardOffersAttachmentsForLinkedFilesAlone_AndAMailThatFailsIsReportedNotStored()
+		{
+			INode claim = NewMap("Plan a trip");
+			using (FormbCisiveBundleWizard wizard = new FormbCisiveBundleWizard((IAppGui)app))
+			{
+				wizard.Show();
+				Assert.Equal("wizardPageInfo", Controls(wizard).OfType<DevComponents.DotNetBar.Wizard>().Single().SelectedPage.Name);
+			}
+
+			string linked = Path.Combine(NewFolder(), "route.txt");
+			File.WriteAllText(linked, "north");
+			app.SetHyperlink(claim, string.Empty, linked, "Route", false);
+			IUserPreferences preferences = app.InstanceManager.UserPreferences;
+			preferences[UserPreferences.EXPORT_BUNDLE_OPTION_KEY] = "rbSaveToDisk";
+			string outbox = Ixrorio.GUI.MapiMailMessage.Outbox, aside = outbox + ".aside";
+			bool hadOutbox = Directory.Exists(outbox);
+			if (hadOutbox)
+				Directory.Move(outbox, aside);
+			File.WriteAllText(outbox, "a file where the mail folder goes");
+			try
+			{
+				using (FormbCisiveBundleWizard wizard = new FormbCisiveBundleWizard((IAppGui)app))
+				{
+					wizard.Show();
+					DevComponents.DotNetBar.Wizard pages = Controls(wizard).OfType<DevComponents.DotNetBar.Wizard>().Single();
+					Assert.Equal("wizardPageAttachments", pages.SelectedPage.Name);
+					Button next = Controls(wizard).OfType<Button>().First(b => b.Text == "Next >");
+					next.PerformClick();
+					Assert.Equal("wizardPageInfo", pages.SelectedPage.Name);
+					next.PerformClick();
+					Controls(wizard).OfType<CheckBoxX>().First(c => c.Name == "rbEmail").Checked = true;
+					Answer("OK");
+					Controls(wizard).OfType<Button>().First(b => b.Text == "Finish").PerformClick();
+				}
+				Assert.Equal("rbSaveToDisk", preferences[UserPreferences.EXPORT_BUNDLE_OPTION_KEY]);
+			}
+			finally
+			{
+				File.Delete(outbox);
+				if (hadOutbox)
+					Directory.Move(aside, outbox);
 			}
 		}
 

@@ -27,9 +27,13 @@ namespace Ixrorio.Tests
 			CustomStyles dialog = Application.OpenForms.OfType<CustomStyles>().Last();
 			CheckBoxX fill = Controls(dialog).OfType<CheckBoxX>().First(c => c.Text == "Fill box");
 			ButtonX ok = Controls(dialog).OfType<ButtonX>().First(b => b.Text == "OK");
+			ComboBoxEx width = Controls(dialog).OfType<ComboBoxEx>().First(c => c.Name == "cmbWidth");
+			Assert.Equal("1.0", ((ButtonItem)width.SelectedItem).Text);
 			fill.Checked = true;
+			width.SelectedIndex = 3;
 			ok.PerformClick();
 			Assert.True(claim.Flavor.FillStyle.Show);
+			Assert.Equal(4f, claim.Flavor.BoxStyle.PenWidth);
 			Assert.False(reason.Flavor.FillStyle.Show);
 
 			Controls(dialog).OfType<ButtonX>().First(b => b.Text == "Undo").PerformClick();

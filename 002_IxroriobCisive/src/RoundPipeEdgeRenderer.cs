@@ -39,6 +39,7 @@ public class RoundPipeEdgeRenderer: bCisiveEdgeRenderer {
         gp.AddLine (toMid, to);
 
         SafeDraw.Path (g, pen, gp);
+        gp.Dispose();
 
     }
 

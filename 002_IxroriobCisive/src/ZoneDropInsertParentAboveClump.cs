@@ -119,7 +119,7 @@ namespace Ixrorio.bCisive
 		
 		public override void Drop(List<INode> draggedClump, ControllerNode target)
 		{
-			List<INode> dc = draggedClump;
+			List<INode> dc = new List<INode>(draggedClump);
 			dc.Reverse(); // we need them in reverse order for step-by-step attaching
 			
 			FernView cfern = target.FernView;
@@ -136,7 +136,7 @@ namespace Ixrorio.bCisive
 			
 			INode aThis = target.Abstraction;
 			List<INode> targetClump = aThis.DragClump; // before the dragged boxes join the target's siblings
-			INode d1a = dc[0]; // the first box to be dragged
+			INode d1a = draggedClump[0]; // the first box to be dragged
 			// Insert the dragged nodes into the target node's parent, at the target's position.
 			int hotSpotIndex = aThis.MyIndex;
 			foreach (INode n in dc)

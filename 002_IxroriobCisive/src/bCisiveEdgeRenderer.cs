@@ -44,6 +44,7 @@ namespace Ixrorio.bCisive {
                 EdgePointer head = ForceParentArrow ? EdgePointer.Triangle_Hollow : style.Head;
 				to = DrawArrow(g, brush, end, to, head, 0.5f * edge.To.EdgeMinHeadGap, showDetails);
                 from = DrawArrow(g, brush, start, from, style.Tail, 4f, showDetails);
+                brush.Dispose();
                 // Draw the lines.
                 if (isHorizontal) {
 					SafeDraw.Line(g, pen, from, to);
@@ -179,6 +180,8 @@ namespace Ixrorio.bCisive {
 
 
                     SafeDraw.Path(g, parentOutline, path);
+                    path.Dispose();
+                    parentOutline.Dispose();
                 }
             }
         }    
@@ -223,6 +226,7 @@ namespace Ixrorio.bCisive {
 				                   	result
 				                   });
 				g.FillPath(b, arrowPath);
+				arrowPath.Dispose();
 			}
 			return result;
 		}
@@ -271,7 +275,7 @@ namespace Ixrorio.bCisive {
 
 
         protected void AddArc(GraphicsPath path, Point from, Point corner, Point to) {
-            path.AddBezier(from, Interpolate(corner, from), Interpolate(to, corner), to);
+            path.AddBezier(from, Interpolate(from, corner), Interpolate(to, corner), to);
         }
 
         protected Point Interpolate(Point a, Point b) {

@@ -610,9 +610,9 @@ namespace Ixrorio.Commands
 					// drops to 1 and the trim leaves [A].
 					this.cmdpos -= 2;
 					this.TrimSubsequentCommands();
-					// PostCommandBlock is tried again after the trim, firing only when no block
-					// remains open.
-					this.FirePostCommandBlock();
+					// The end marker's Add raised its events on the untrimmed list; the listeners
+					// hear of the trim as well.
+					this.NotifyOfUpdate();
 
 				}
 			}

@@ -204,10 +204,8 @@ namespace Ixrorio.Views.Fern  {
 		/// <summary>Fills the drop rectangle on the given surface while the mouse is over it.</summary>
 		public void DrawZone(Graphics g, bool mouseOver) {
 			if (mouseOver) {
-				g.FillRectangle(
-					new HatchBrush(HatchStyle.DottedDiamond, INSERTION_CURSOR_COLOR, Color.Transparent),
-					GetRectangle()
-				);
+				using (Brush hatch = new HatchBrush(HatchStyle.DottedDiamond, INSERTION_CURSOR_COLOR, Color.Transparent))
+					g.FillRectangle(hatch, GetRectangle());
 			}
 		}
 		#endregion IDropZone members
@@ -254,6 +252,7 @@ namespace Ixrorio.Views.Fern  {
 					p.Width -= 1; // DrawRectangle gives something really, really thick
 					g.DrawRectangle (p, x-5, y-5, 10, 10);
 				}
+				p.Dispose();
 
 				if (this.IsValidDropZone && Debug)
 					this.DrawZone(g, mouseOver);
@@ -630,10 +629,10 @@ namespace Ixrorio.Views.Fern  {
 		}
 
 		public override void Drop (List<INode> draggedClump, ControllerNode target) {
-			List<INode> reversedClump = draggedClump;
+			List<INode> reversedClump = new List<INode>(draggedClump);
 			reversedClump.Reverse();
 
-			INode draggedAbstraction = reversedClump[0];
+			INode draggedAbstraction = draggedClump[0];
 			if (target.Abstraction.IsEffectivelyIsolated) {
 				// In this ugly case, we're layering an ugly abstraction on top of
 				// an element that had the same parent as the attached element.  The
@@ -652,7 +651,7 @@ namespace Ixrorio.Views.Fern  {
 				INode targetAbs = target.Abstraction;
 
 				// the dragged items are the new kids of the target node
-				foreach (INode dragged in draggedClump)
+				foreach (INode dragged in reversedClump)
 					this.App.AttachToNewParent (dragged, targetAbs, 0);
 
 				// the target node gets detached from its old parent and becomes a child of element 1 of the clump
@@ -710,7 +709,7 @@ namespace Ixrorio.Views.Fern  {
 		}
 
 		public override void Drop (List<INode> draggedClump, ControllerNode target) {
-			List<INode> reversedClump = draggedClump;
+			List<INode> reversedClump = new List<INode>(draggedClump);
 			reversedClump.Reverse();
 
 			FernView fv = target.FernView; // target may move from map to map as we join

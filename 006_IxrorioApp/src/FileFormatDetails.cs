@@ -171,7 +171,7 @@ namespace Ixrorio.App
 
         public bool UsesFutureFeatures()
         {
-            return UsesFeaturesFrom.IsStrictlyLaterThan(BackTo) && UsesFeaturesFrom.IsLaterThan(Format);
+            return UsesFeaturesFrom.IsStrictlyLaterThan(BackTo) && Format.IsLaterThan(UsesFeaturesFrom);
         } // UsesFutureFeatures
 
 

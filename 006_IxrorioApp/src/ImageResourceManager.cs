@@ -18,7 +18,7 @@ namespace Ixrorio.App
 
         public static Image GetEvaluationImages(NodeFlavor f, Rating r, bool isRebuttal, ImageSize size)
         {
-            return Images.ResourceManager.GetObject("Nodes-" + r.ToString() + "-" + isRebuttal.ToString() + "-" + size.ToString()) as Image;
+            return Images.ResourceManager.GetObject(f.ToString() + "-" + r.ToString() + "-" + isRebuttal.ToString() + "-" + size.ToString()) as Image;
         } // GetEvaluationImages
 
 

@@ -50,7 +50,7 @@ namespace Ixrorio.App
 			DBC.Ensure (!IsTitled);
 			InstanceManager.Add (this);
 			
-			isEmpty = false;
+			isEmpty = true;
 			
 			this.timer = new System.Windows.Forms.Timer ();
 			this.timer.Interval = 300000;

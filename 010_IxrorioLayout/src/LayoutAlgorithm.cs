@@ -296,10 +296,7 @@ namespace Ixrorio.Layout
             }
 
             //indicate whether current layout is phantom
-            if (LayoutMode == LayoutModeEnum.Phantom)
-            {
-                isDetectQuery = true;
-            }
+            isDetectQuery = LayoutMode == LayoutModeEnum.Phantom;
 
             //perform pre layout tasks
             this.PerformPreLayoutTask();

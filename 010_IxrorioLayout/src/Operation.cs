@@ -65,7 +65,7 @@ namespace Ixrorio.Layout
         /// <returns>Priority order of the nodes.</returns>
         public static int CompareByPosition(LayoutNode First, LayoutNode Second)
         {
-            return First.X < Second.X ? -1 : 1;
+            return First.X.CompareTo(Second.X);
         }
         #endregion
 

@@ -220,7 +220,7 @@ namespace Ixrorio.Layout
                     break;
                 _parent = _parent.Parent;
             }
-            if (_parent.IsRoot && _parent.Children.Count > 0 && _parent.LayoutInfo.LeftChild.NodeType == NodeType.Internal)
+            if (_parent != null && _parent.IsRoot && _parent.Children.Count > 0 && _parent.LayoutInfo.LeftChild.NodeType == NodeType.Internal)
                 return null;
             return _parent;
 
@@ -254,7 +254,8 @@ namespace Ixrorio.Layout
                 {
                     _returnList.AddRange(_getNextLevelNodes(o));
                 }
-                return _returnList;
+                _nextLevel = _returnList;
+                _returnList = new List<LayoutNode>();
             }
             return _nextLevel;
         }

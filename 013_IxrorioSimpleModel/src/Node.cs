@@ -653,7 +653,7 @@ namespace Ixrorio.SimpleModel
             get
             {
                 if (Parent == null)
-                    return Flavor.AsEnum == NodeFlavor.Annotation;
+                    return !Flavor.Is(NodeFlavor.Root);
                 return Parent.Flavor.Is(NodeFlavor.Root);
             }
         }
@@ -975,7 +975,7 @@ namespace Ixrorio.SimpleModel
 			{
                 string result = essayType;
 
-				if(!IsEffectiveRoot)
+				if(!IsEffectiveRoot && MyEffectiveRoot != null)
 				{
 					result = MyEffectiveRoot.EssayType;
 				}
@@ -1356,8 +1356,9 @@ namespace Ixrorio.SimpleModel
             /// Produce a sequence of script lines that are in order in the sense that
             /// script is meant to be run as a macro it must attach parent first and 
             /// issues in a clump
-            /// A top box's drag clump is every top box of its map; the index below holds its own branch alone.
-            List<INode> Nodes = IsPartOfRootLevel && !IsPartOfClump ? new List<INode> { this } : DragClump;
+            /// The index below holds the siblings of the drag clump only for a role-play map (it is made from the
+            /// parent's order); any other box's script is its own branch alone.
+            List<INode> Nodes = this.Flavor.Is(NodeFlavor.RolePlayMap) ? DragClump : new List<INode> { this };
             Dictionary<INode, int> temp = NodeToIndex(recursive);
 
                     foreach (INode root in Nodes)
@@ -1476,7 +1477,7 @@ namespace Ixrorio.SimpleModel
             Dictionary<INode, int> result = new Dictionary<INode, int>();
 
             int i = 0;
-            foreach (INode issue in (this.Flavor.Is(NodeFlavor.RolePlayMap)) ? Parent.GetOrder(true) : GetOrder(recursive))
+            foreach (INode issue in (this.Flavor.Is(NodeFlavor.RolePlayMap) && !IsRoot) ? Parent.GetOrder(true) : GetOrder(recursive))
             {
                 result.Add(issue, i);
 

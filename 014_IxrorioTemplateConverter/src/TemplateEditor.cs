@@ -150,11 +150,13 @@ namespace Ixrorio.TemplateConverter
             string filePath = dirPath + "BP.png";
                
             if (File.Exists(filePath)) {
-                Template.Image = GenerateTemplateImage(Image.FromFile(filePath));
+                using (Image picture = Image.FromFile(filePath))
+                    Template.Image = GenerateTemplateImage(picture);
                 TemplateProperties.ImagePath = filePath;
             } else if (File.Exists(Path.ChangeExtension(_scriptPath, ".png"))) {
                 filePath = Path.ChangeExtension(_scriptPath, ".png");
-                Template.Image = GenerateTemplateImage(Image.FromFile(filePath));
+                using (Image picture = Image.FromFile(filePath))
+                    Template.Image = GenerateTemplateImage(picture);
                 TemplateProperties.ImagePath = filePath;
             } else {
                 TemplateProperties.IsGeneratedImage = true;
@@ -204,7 +206,7 @@ namespace Ixrorio.TemplateConverter
             INode node = null;
             if (_app.CurrentAbstraction != null) {
                 node = _app.CurrentAbstraction.GetNextForBreadthFirst();
-            } else if (_app.Count > 1) {
+            } else if (_app.Count > 0) {
                 node = _app.GetRoots()[0];
             }
             if (node != null) {
@@ -292,7 +294,8 @@ namespace Ixrorio.TemplateConverter
             image2.Clear(Color.Transparent);
             image2.DrawImage(image, left, top, targetW, targetH);
             image2.Dispose();
-            return GenerateEmbeddableImage(result);
+            using (result)
+                return GenerateEmbeddableImage(result);
         }
 
         public static EmbeddableImage GenerateEmbeddableImage(Image image)

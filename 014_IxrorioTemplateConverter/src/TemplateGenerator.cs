@@ -160,12 +160,14 @@ namespace Ixrorio.TemplateConverter
 				if (File.Exists(excPath + "BP.png"))
 				{
 					t.IsGeneratedImage = false;
-					t.Image = TemplateEditor.GenerateTemplateImage(Image.FromFile(excPath + "BP.png"));
+					using (Image picture = Image.FromFile(excPath + "BP.png"))
+						t.Image = TemplateEditor.GenerateTemplateImage(picture);
 				}
 				else if (File.Exists(excPath + ".png"))
 				{
 					t.IsGeneratedImage = false;
-					t.Image = TemplateEditor.GenerateTemplateImage(Image.FromFile(excPath + ".png"));
+					using (Image picture = Image.FromFile(excPath + ".png"))
+						t.Image = TemplateEditor.GenerateTemplateImage(picture);
 				}
 				else
 				{
@@ -199,10 +201,10 @@ namespace Ixrorio.TemplateConverter
 						fern.ExportAsImage(imagesDir + t.Caption + "t.png", ImageFormat.Png, 180, 100);
 						t.TooltipFooterImage = new EmbeddableImage(imagesDir + t.Caption + "t.png");
 					}
-					// Clearing the model keeps the next file's render from containing this file's
-					// nodes.
-					app.DeleteAll();
 				}
+				// Clearing the model keeps the next file's render from containing this file's
+				// nodes.
+				app.DeleteAll();
 
 				string xml = t.ToScript();
 				// The saved text gets the same four unmangling passes as in UnmangleTemplates.
@@ -254,7 +256,10 @@ namespace Ixrorio.TemplateConverter
 			// .png appended, e.g. tmp1A.tmp.png.
 			string temp = Path.GetTempFileName();
 			view.ExportAsImage(temp + ".png", ImageFormat.Png, width, height);
-			return new EmbeddableImage(temp + ".png");
+			EmbeddableImage image = new EmbeddableImage(temp + ".png");
+			File.Delete(temp + ".png");
+			File.Delete(temp);
+			return image;
 		}
 
 	}

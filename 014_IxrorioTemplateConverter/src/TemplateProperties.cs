@@ -329,7 +329,8 @@ namespace Ixrorio.TemplateConverter
             image2.Clear(Color.Transparent);
             image2.DrawImage(image, left, top, targetW, targetH);
             image2.Dispose();
-            return GenerateEmbeddableImage(result);
+            using (result)
+                return GenerateEmbeddableImage(result);
         }
 
         public static EmbeddableImage GenerateEmbeddableImage(Image image)

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.IO;
 using DevComponents.DotNetBar;
@@ -47,7 +48,7 @@ namespace Ixrorio.GUI
             {
                 string file = Path.Combine(Path.GetTempPath(), name);
                 Zip(file);
-                SendEmail(file, name);
+                e.Cancel = !SendEmail(file, name);
                 return;
             }
             IFileDialogMgmt dialogs = App.InstanceServices.Dialogs;
@@ -62,12 +63,20 @@ namespace Ixrorio.GUI
             Zip(dialogs.LastPath);
         }
 
-        /// <summary>Attaches the bundle to a new mail.</summary>
+        /// <summary>Attaches the bundle to a new mail; false, when the mail could not be written, after saying so.</summary>
         protected virtual bool SendEmail(string attachment, string fileName)
         {
             MapiMailMessage mail = new MapiMailMessage { Subject = EmailSubject, Body = EmailBody };
             mail.Files.Add(attachment);
-            mail.ShowDialog();
+            try
+            {
+                mail.ShowDialog();
+            }
+            catch (Exception exception)
+            {
+                App.InstanceServices.Dialogs.ShowWarning(Properties.Resources.EMAILCHECK_notwritten, exception.Message);
+                return false;
+            }
             return true;
         }
     }

@@ -80,11 +80,9 @@ namespace Ixrorio.GUI
             ApplyUserPreferences(manager.UserPreferences);
             view.ApplyUserPreferences(manager.UserPreferences);
             if (path != null)
-            {
-                // A window made to open a file holds no untitled document: abandoning it must not clear the untitled backup
-                services.ResetDocument(string.Empty, false);
-                services.AbandonAndOpen(path);
-            }
+                services.Open(path);
+            else
+                services.InteractiveNew();
             UpdateTitle();
             actions.UIActionList.UpdateAll();
         }

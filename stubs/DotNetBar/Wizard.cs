@@ -6,6 +6,7 @@
  * only raise their events.
  */
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -60,6 +61,7 @@ namespace DevComponents.DotNetBar
 
 		public new void Add(WizardPage page) { base.Add(page); Notify(); }
 		public new void AddRange(IEnumerable<WizardPage> pages) { base.AddRange(pages); Notify(); }
+		public new bool Remove(WizardPage page) { bool removed = base.Remove(page); Notify(); return removed; }
 
 		private void Notify()
 		{
@@ -103,7 +105,10 @@ namespace DevComponents.DotNetBar
 				foreach (WizardPage page in pages)
 					if (!Controls.Contains(page))
 						Controls.Add(page);
-				if (selectedPage == null && pages.Count > 0)
+				foreach (Control control in new ArrayList(Controls))
+					if (control is WizardPage && !pages.Contains((WizardPage)control))
+						Controls.Remove(control);
+				if ((selectedPage == null || !pages.Contains(selectedPage)) && pages.Count > 0)
 					SelectedPage = pages[0];
 				UpdateLayout();
 			};

@@ -196,7 +196,7 @@ namespace Ixrorio.bCisive.Gui
 
                 IBoxStyle boxStyle = selectedChild.Flavor.BoxStyle;
 
-                cmbWidth.SelectedIndex = (int)boxStyle.PenWidth;
+                cmbWidth.SelectedIndex = (int)boxStyle.PenWidth - 1;
                 btnColor.SelectedColor = boxStyle.OutlineColor;
 
                 foreach (ButtonX button in this.itemOutlines)
@@ -226,7 +226,7 @@ namespace Ixrorio.bCisive.Gui
         /// <returns>The values of controls on the form as a BoxStyle(Color Outline, OutlineStle outline,float maxBorderWidth, bool showOutline)</returns>
         private BoxStyle GetBoxStyle()
         {
-            return new BoxStyle(btnColor.SelectedColor, GetOutlineStyle(), (float)cmbWidth.SelectedIndex, chkShowBorder.Checked);
+            return new BoxStyle(btnColor.SelectedColor, GetOutlineStyle(), (float)cmbWidth.SelectedIndex + 1, chkShowBorder.Checked);
         }
 
         /// <summary>
@@ -786,7 +786,7 @@ namespace Ixrorio.bCisive.Gui
             {
                 if (isUpdating())
                 {
-                    app.SetBoxOutlineWidth(GetNodeToChange(), (float)cmbWidth.SelectedIndex, ArgumentForSetStyle());
+                    app.SetBoxOutlineWidth(GetNodeToChange(), (float)cmbWidth.SelectedIndex + 1, ArgumentForSetStyle());
                 }
             });
             // 

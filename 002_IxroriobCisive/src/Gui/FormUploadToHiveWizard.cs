@@ -150,7 +150,7 @@ namespace Ixrorio.bCisive.Gui {
 						base64Data,
 						this.m_uploadedBy,
 						this.cbxPrivate.Checked,
-						this.tbxPasswordOptional.Text
+						this.cbxPrivate.Checked && this.cbxProtectWithPassword.Checked ? this.tbxPasswordOptional.Text : String.Empty
 					);
 					this.Cursor = Cursors.Default ;
 					this.m_information = new ResourceKey (jsonResponse);
@@ -304,7 +304,9 @@ namespace Ixrorio.bCisive.Gui {
 				DBC.Ensure(mapiMailMsg.Recipients.Count>0);
 				mapiMailMsg.ShowDialog();
 			} 
-			catch (Exception) {}
+			catch (Exception e) {
+				this.m_view.App.InstanceServices.Dialogs.ShowWarning(Resources.EMAILCHECK_notwritten, e.Message);
+			}
 		}
 		private void cbxPrivate_CheckedChanged(object sender, System.EventArgs e) {
 			this.panel2.SuspendLayout();

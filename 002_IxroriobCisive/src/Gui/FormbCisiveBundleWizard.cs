@@ -4,8 +4,9 @@
  * the base class, which calls back into the overrides here: `ZipAndEmail` and `Preference` report
  * the delivery choice, `Zip` writes the bundle, and `SendEmail` records the choice once sending
  * succeeds. The constructor restores the last delivery choice from user preferences and scans the
- * view's controllers once to set `fileAddsAvailable`. The next and back handlers read that flag
- * later to step past the wizard's default paging.
+ * view's controllers once to set `fileAddsAvailable`; without a local-file link the attachments
+ * page is taken out. The next and back handlers read that flag later to step past the wizard's
+ * default paging.
  */
 using System;
 using System.Drawing;
@@ -105,6 +106,8 @@ public class FormbCisiveBundleWizard : FormBundleWizardBase
                 break;
             }
         }
+        if (!UseFileReferencePage())
+            wizard.WizardPages.Remove(wizardPageAttachments);
     }
 
     /// <summary>
@@ -138,9 +141,10 @@ public class FormbCisiveBundleWizard : FormBundleWizardBase
             // Stores the same name string that the `Preference` property returns and that the
             // constructor compares against on the next open.
             this.Preferences[UserPreferences.EXPORT_BUNDLE_OPTION_KEY] = rbEmail.Checked ? rbEmail.Name : rbSaveToDisk.Name;
+            return true;
         }
 
-        return true;
+        return false;
     }
     
     /// <summary>
@@ -199,6 +203,8 @@ public class FormbCisiveBundleWizard : FormBundleWizardBase
             wizard.NextButtonClick -= wizard_NextButtonClick;
             wizard.NavigateNext();
             wizard.NextButtonClick += wizard_NextButtonClick;
+            // The page has moved already: the click's own step is cancelled.
+            e.Cancel = true;
         }
     }
     
@@ -217,6 +223,7 @@ public class FormbCisiveBundleWizard : FormBundleWizardBase
             wizard.BackButtonClick -= wizard_BackButtonClick;
             wizard.NavigateBack();
             wizard.BackButtonClick += wizard_BackButtonClick;
+            e.Cancel = true;
         }
     }
 

@@ -75,8 +75,10 @@ namespace Ixrorio.PowerPoint.Model
       set
       {
         // Swapping the component rebuilds it with the areas already computed; UpdateLayoutAreas is
-        // not run here.
+        // not run here. The slide listens for the footer changes of the component it holds.
+        _component.FooterChanged -= _component_FooterChanged;
         _component = value;
+        _component.FooterChanged += _component_FooterChanged;
         UpdateComponent();
       }
     }
@@ -240,7 +242,7 @@ namespace Ixrorio.PowerPoint.Model
       // then the title, and the event comes last.
       Component.Clear();
 
-      if (ContentType == Content.Image)
+      if (ContentType == Content.Image && Image != null)
       {
         // The stream may already have been read by an earlier rebuild or by the caller, so it is
         // rewound before decoding.
@@ -250,6 +252,7 @@ namespace Ixrorio.PowerPoint.Model
         // 800x400 image (ratio 2.0) gets width 600, height 300 and y offset 50. A 400x400 image
         // (ratio 1.0) gets height 400, width 400 and x offset 100.
         double aspectRatio = (double) nativeImage.Width/nativeImage.Height;
+        nativeImage.Dispose();
 
         var imageX = ContentArea.X;
         var imageY = ContentArea.Y;
@@ -324,8 +327,8 @@ namespace Ixrorio.PowerPoint.Model
         _titleArea = new Rectangle(container.X, container.Y,
           container.Width, titleHeight);
 
-        // ContentRight puts x at container.Width / 2 and uses the same half width for the content.
-        _contentArea = new Rectangle(container.Width / 2, container.Y + titleHeight,
+        // ContentRight puts x at the middle of the container and uses the same half width for the content.
+        _contentArea = new Rectangle(container.X + container.Width / 2, container.Y + titleHeight,
           container.Width / 2,
           container.Height - titleHeight);
       }
@@ -353,7 +356,7 @@ namespace Ixrorio.PowerPoint.Model
       // The image goes out as Base64 in plain quotes and skips Q, because Base64 text holds no
       // quote, backslash or control characters.
       persistedSlide =
-        "AddSlide(" + Q(Title) + ", " + Q(ContentType.ToString()) + ", " + Q(TextOutline) + ", \"" + Convert.ToBase64String(Image.ToArray()) + "\")" + Environment.NewLine;
+        "AddSlide(" + Q(Title) + ", " + Q(ContentType.ToString()) + ", " + Q(TextOutline ?? "") + ", \"" + (Image == null ? "" : Convert.ToBase64String(Image.ToArray())) + "\")" + Environment.NewLine;
 
       // A layout line always follows the AddSlide line, even for the default TitleAndContent.
       persistedSlide += "SetLayout(" + Q(LayoutStyle.ToString()) + ")" + Environment.NewLine;

@@ -189,11 +189,13 @@ namespace Ixrorio.PowerPoint.View
 
                 e.DrawText(TextFormatFlags.Bottom | TextFormatFlags.HorizontalCenter);
 
-                g.DrawRectangle(new Pen(Color.Black, 1), x, y, width, height);
+                using (Pen frame = new Pen(Color.Black, 1))
+                    g.DrawRectangle(frame, x, y, width, height);
 
                 if (e.ItemIndex == Controller.Presentation.SelectedIndex)
                 {
-                    g.DrawRectangle(new Pen(Color.Blue, 2), x - 1, y - 1, width + 3, height + 3);
+                    using (Pen selected = new Pen(Color.Blue, 2))
+                        g.DrawRectangle(selected, x - 1, y - 1, width + 3, height + 3);
                 }
             }
             base.OnDrawItem(e);

@@ -21,6 +21,7 @@ namespace Ixrorio.GUI.Properties
         internal static string EXPORTCHECK_DELETE_FEEDBACK { get { return " "; } }
         internal static string ERRORCHECK_invalidEmailAddress { get { return @"^[^@\s]+@[^@\s]+\.[^@\s]+$"; } }
         internal static string EMAILCHECK_unabletosend { get { return "The mail could not be sent: {0}\nWrite it with your own mail program?"; } }
+        internal static string EMAILCHECK_notwritten { get { return "The mail could not be written: {0}"; } }
         internal static string EMAILLINKSUMMARY_uploadassist { get { return "Your uploaded map"; } }
         internal static string EMAILLINKSUMMARY_uploadassist_INFO { get { return "{0} uploaded a map: {1}\nMessage for its readers: {2}\nFolder: {3}"; } }
         internal static string EMAILLINKSUMMARY_unabletosend_NONE { get { return "(none)"; } }

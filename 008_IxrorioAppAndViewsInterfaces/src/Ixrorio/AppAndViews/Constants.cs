@@ -159,7 +159,7 @@ namespace Ixrorio.AppAndViews
 		// Basis
 		public static readonly Color COLOR_BASIS = Color.Transparent;
 		public static string PATH_FILE_USER_PREFERENCE = path_FileUserPreference;
-		public static readonly string PATH_STYLE_SHEET = GetLocalizedResourcePath("Rationale.css");
+		public static readonly string PATH_STYLE_SHEET = GetLocalizedResourceFilePath("Rationale.css");
 		public static readonly string SEARCH_USER_TEMPLATES = "Rationale.rtnlt";
 		public static readonly string DIR_USER_TEMPLATE_INSTALLED = GetLocalizedPath(CommonApplicationDataDirectory + @"Templates\", String.Empty);
 		public static readonly string DIR_USER_TEMPLATE_DEVEL = GetLocalizedResourcePath(@"Templates\");

@@ -120,7 +120,7 @@ namespace Ixrorio.AppAndViews
             // Stream.Length is read and cast to int, so the stream must report a length and fit in
             // an int.
             imageString = Convert.ToBase64String(br.ReadBytes((int)s.Length));
-            Image = Image.FromStream(s);
+            Image = Image.FromStream(new MemoryStream(Convert.FromBase64String(imageString)));
             br.Close();
 
             imageFormat = Image.RawFormat;
