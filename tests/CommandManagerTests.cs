@@ -86,10 +86,16 @@ namespace Ixrorio.Tests
 		public void EmptyBlockIsTrimmed()
 		{
 			mgr.Add(Cmd("a"));
+			int blocks = 0, stackSeen = 0;
+			mgr.PostCommandBlock += () => blocks++;
+			mgr.OnManagerUpdate += (s, e) => stackSeen = mgr.GetCommandStack().Length;
 			mgr.StartBlock();
 			mgr.EndBlock();
 			Assert.Single(mgr.GetCommandStack());
 			Assert.False(mgr.IsMidBlock);
+			// The block's callback runs once, and the last update shows the trimmed history.
+			Assert.Equal(1, blocks);
+			Assert.Equal(1, stackSeen);
 		}
 
 		[Fact]
