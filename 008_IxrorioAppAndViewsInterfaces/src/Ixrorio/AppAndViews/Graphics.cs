@@ -119,8 +119,9 @@ namespace Ixrorio.AppAndViews
             BinaryReader br = new BinaryReader(s);
             // Stream.Length is read and cast to int, so the stream must report a length and fit in
             // an int.
-            imageString = Convert.ToBase64String(br.ReadBytes((int)s.Length));
-            Image = Image.FromStream(new MemoryStream(Convert.FromBase64String(imageString)));
+            byte[] bytes = br.ReadBytes((int)s.Length);
+            imageString = Convert.ToBase64String(bytes);
+            Image = Image.FromStream(new MemoryStream(bytes));
             br.Close();
 
             imageFormat = Image.RawFormat;
