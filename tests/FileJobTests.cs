@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
-using Ixrorio.bCisive.GUI;
+using Ixrorio.bCisive.Gui;
 using Ixrorio.GUI;
 using Ixrorio.SimpleModel.Interfaces;
 using Xunit;

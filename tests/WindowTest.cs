@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Ixrorio.App;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.bCisive;
-using Ixrorio.bCisive.GUI;
+using Ixrorio.bCisive.Gui;
 using Ixrorio.GUI;
 using Ixrorio.SimpleModel.Interfaces;
 using Ixrorio.Views.Fern;

@@ -11,7 +11,7 @@ using Ixrorio.AppAndViews;
 using Ixrorio.AppAndViews.Interfaces;
 using Ixrorio.GUI;
 
-namespace Ixrorio.bCisive.GUI
+namespace Ixrorio.bCisive.Gui
 {
 	public class bCisiveApplication : WindowsFormsApplicationBase
 	{

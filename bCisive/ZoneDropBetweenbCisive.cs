@@ -5,7 +5,7 @@
 using System;
 using Ixrorio.Fern;
 using Ixrorio.Views.Fern;
-using IDrawingContext=System.Drawing.Graphics;
+using System.Drawing;
 
 namespace Ixrorio.bCisive
 {
@@ -14,26 +14,26 @@ namespace Ixrorio.bCisive
     /// </summary>
     public class ZoneDropBetweenbCisive : ZoneDropBetween
     {
-        private readonly bool acl;
+        private readonly bool draggedClumpLeft;
 
         public ZoneDropBetweenbCisive(ControllerNode target, int index, ControllerNode dragged, bool coverParent) : 
             base(target, index, dragged.Presentation, coverParent)
         {
             // Captured once from the dragged node, so later drawing follows the clump setting the
             // node had when the zone was built.
-            acl = dragged.Abstraction.ClumpLeft;
-            if (acl)
+            draggedClumpLeft = dragged.Abstraction.ClumpLeft;
+            if (draggedClumpLeft)
             {
                 _centered = false;
                 _flush = true;
             }
         }
 
-		protected override void HighlightOutlines(IDrawingContext g)
+		protected override void HighlightOutlines(Graphics g)
 		{
-			if (acl)
+			if (draggedClumpLeft)
 			{
-				// Outlines the child just before the insertion index, so with acl set Index must
+				// Outlines the child just before the insertion index, so with draggedClumpLeft set Index must
 				// be at least 1.
 				Controller.GetChild(this.Index-1).Presentation.DrawInsertionOutline(g);
 			}

@@ -4,7 +4,7 @@
  */
 using Ixrorio.Fern;
 using Ixrorio.Views.Fern;
-using IDrawingContext=System.Drawing.Graphics;
+using System.Drawing;
 
 namespace Ixrorio.bCisive
 {
@@ -24,7 +24,7 @@ namespace Ixrorio.bCisive
 			}
 		}
 
-		protected override void HighlightOutlines (IDrawingContext g)
+		protected override void HighlightOutlines (Graphics g)
 		{
 			if (this.First.Abstraction.ClumpLeft)
 			{

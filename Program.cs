@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.ApplicationServices;
 using Ixrorio.bCisive;
-using Ixrorio.bCisive.GUI;
+using Ixrorio.bCisive.Gui;
 using Ixrorio.AppAndViews;
 
 #pragma warning disable 1591
