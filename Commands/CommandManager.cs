@@ -250,7 +250,7 @@ namespace Ixrorio.Commands
 
 		#region Lists of what can be redone and undone
 
-		public System.Collections.Specialized.StringCollection GetRedoList()
+		public StringCollection GetRedoList()
 		{
 			StringCollection lst = new StringCollection();
 			lst.Clear();
