@@ -40,7 +40,7 @@ namespace Ixrorio.bCisive.Gui
 		{
 			FactoryNoGUI.Register(DocumentTypeName, new bCisiveFlavorFactory(), new bCisiveFileFactory(),
 				new FileFormatDetails(100, 3, ScriptFile.HeaderPrefix), new bCisiveViewParts());
-			Ixrorio.PowerPoint.Model.Presentation.Factory = new Ixrorio.PowerPoint.Model.AposeComponents.AsposeComponentFactory();
+			Ixrorio.PowerPoint.Model.Presentation.Factory = new Ixrorio.PowerPoint.Model.AsposeComponents.AsposeComponentFactory();
 			FormManager forms = new FormManager();
 			manager = new InstanceManager(forms, new FileDialogMgmt(null), Constants.PATH_FILE_USER_PREFERENCE);
 			forms.InstanceManager = manager;

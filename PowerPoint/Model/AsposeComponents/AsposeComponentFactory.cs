@@ -1,4 +1,4 @@
-namespace Ixrorio.PowerPoint.Model.AposeComponents
+namespace Ixrorio.PowerPoint.Model.AsposeComponents
 {
     /// <summary>
     /// Aspose components implementation of component factory..

@@ -1,4 +1,4 @@
-namespace Ixrorio.PowerPoint.Model.AposeComponents
+namespace Ixrorio.PowerPoint.Model.AsposeComponents
 {
     using System;
     using System.IO;
@@ -6,7 +6,7 @@ namespace Ixrorio.PowerPoint.Model.AposeComponents
     using Aspose.Slides;
     
     /// <summary>
-    /// Asope implementation of slide adapter.
+    /// Aspose implementation of slide adapter.
     /// </summary>
     public class AsposeSlideAdapter : ISlideComponent
     {
@@ -143,7 +143,7 @@ namespace Ixrorio.PowerPoint.Model.AposeComponents
                 if (line != "")
                 {
                     // Get the indent by calculating the difference between the line width and the same line with any 
-                    // spaces removed. This is done as aspsose handles text indenting different from powerpoint.
+                    // spaces removed. This is done as Aspose handles text indenting different from powerpoint.
                     // The aspose text box has to be offset by 25 as it doesn't include space for the bullet point
                     // text. In addition each depth needs to be indented by 24 more units - not sure why. A bit of
                     // trial and error for me.
@@ -158,7 +158,7 @@ namespace Ixrorio.PowerPoint.Model.AposeComponents
 
                         // There may be a bug in Aspose as we need to set the bullet style for the last paragraph otherwise 
                         // our current paragraph gets some weird bullet damage. A quick look around the internet and
-                        // it seems Apsose keeps the bullet information in the last paragraph.
+                        // it seems Aspose keeps the bullet information in the last paragraph.
                         // Its an approximation and doesn't work in all cases.
                         if (depth == 0)
                         {

@@ -14,7 +14,7 @@ namespace Ixrorio.PowerPoint.Model.Commands
         private int _oldIndex;
 
         /// <summary>
-        /// Constructor creates a RemvoeSlideCommand
+        /// Constructor creates a RemoveSlideCommand
         /// </summary>
         /// <param name="presentation">Instance of the Presentation.</param>
         /// <param name="index">The index of the slide.</param>
