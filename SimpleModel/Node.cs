@@ -425,7 +425,7 @@ namespace Ixrorio.SimpleModel
 
 
         /// <summary>
-        /// Returns true if the node passed as a parameter is an ansestor of this node.
+        /// Returns true if the node passed as a parameter is an ancestor of this node.
         /// </summary>
         /// <param name="node"></param>
         /// <returns></returns>
@@ -466,7 +466,7 @@ namespace Ixrorio.SimpleModel
         }
 
         /// <summary>
-        /// The number of children attachedd to this node.
+        /// The number of children attached to this node.
         /// </summary>
         public int ChildCount
         {
@@ -551,7 +551,7 @@ namespace Ixrorio.SimpleModel
         /// <summary>
         /// Attach this node to another node as a child.  Inverse of AttachChild.  This node will be attached to
         /// the parameter node as the youngest child.  This node will have no siblings to its right after this
-        /// exectues.
+        /// executes.
         /// </summary>
         public void AttachParent(INode parent)
         {
@@ -806,7 +806,7 @@ namespace Ixrorio.SimpleModel
         }
         #endregion
 
-        #region Ultilitarian funcs
+        #region Utilitarian funcs
 
         public INode MyRoot
         {
