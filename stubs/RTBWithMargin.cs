@@ -1,3 +1,7 @@
+/*
+ * Stand-in for the RTBWithMargin control, an outside Windows Forms control that the note editor
+ * uses: a rich text box set in from its edges by a left and a top margin.
+ */
 using System.Drawing;
 using System.Windows.Forms;
 
