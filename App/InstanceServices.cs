@@ -500,7 +500,7 @@ namespace Ixrorio.App
 			bool success = OnSaveTo (Path);
 			if (success) {
 				// make this the first entry
-				((PersistableList) UserPreferences.RecentlyUsedFiles).AddToFront (Path);
+				UserPreferences.RecentlyUsedFiles.AddToFront (Path);
 				isTitled = true;
 			}
 			OnChangeState();
@@ -551,7 +551,7 @@ namespace Ixrorio.App
 			
 				// make this the first entry
 				if (addToMRU)
-					((PersistableList) UserPreferences.RecentlyUsedFiles).AddToFront (Path);
+					UserPreferences.RecentlyUsedFiles.AddToFront (Path);
 			} else {
 				if (msg.ErrorMessage != string.Empty)
 					Dialogs.ShowError (LocalizedString.UnableToLoadFile, msg.ErrorMessage);
