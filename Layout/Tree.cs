@@ -346,11 +346,11 @@ namespace Ixrorio.Layout
                     {
                         if (o.NodeType == NodeType.Internal)
                         {
-                            _next.AddRange((o as LayoutNode).Children);
+                            _next.AddRange(o.Children);
                         }
                         else
                         {
-                            _next.Add(o as LayoutNode);
+                            _next.Add(o);
                         }
                     }
                 }
