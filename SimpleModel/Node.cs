@@ -94,7 +94,7 @@ namespace Ixrorio.SimpleModel
         {
             DBC.Require(mm != null);
 
-            InitializeEmptyNode(mm, ((IModelManager<INode>)mm).Internal.GetNewName());
+            InitializeEmptyNode(mm, mm.Internal.GetNewName());
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace Ixrorio.SimpleModel
 
                 DBC.Require(
                     IsRoot
-                    || value == ((IText<INode>)Parent).ModelManager,
+                    || value == Parent.ModelManager,
                     "Attempt to change model manager of a node to something other than that of its parent.  Node's parent is <"
                     + GetParentFullName()
                     + ">"
@@ -377,9 +377,9 @@ namespace Ixrorio.SimpleModel
                 if (value != null) value.Internal.Add(this);
 
                 foreach (INode child in children)
-                    ((IText<INode>)child).ModelManager = value;
+                    child.ModelManager = value;
                 foreach (INode child in annotations)
-                    ((IText<INode>)child).ModelManager = value;
+                    child.ModelManager = value;
             }
         }
 
@@ -388,7 +388,7 @@ namespace Ixrorio.SimpleModel
             if (Parent == null)
                 return "(Not applicable - this node is a root.)";
             else
-                return ((IText)Parent).Name;
+                return Parent.Name;
         }
 
  
@@ -406,7 +406,7 @@ namespace Ixrorio.SimpleModel
             {
                 DBC.Require(value != null);
                 if (this.ModelManager != null)
-                    ((IModelManagerNode<INode>)ModelManagerNode).Rename(name, value);
+                    ModelManagerNode.Rename(name, value);
                 name = value;
             }
         }
@@ -1030,13 +1030,13 @@ namespace Ixrorio.SimpleModel
         public INode GetNextForBreadthFirst()
         {
             DBC.Require(ModelManager != null);
-            return ((IModelManagerNode<INode>)ModelManagerNode).GetNextForBreadthFirst(this);
+            return ModelManagerNode.GetNextForBreadthFirst(this);
         }
 
         public INode GetPreviousForBreadthFirst()
         {
             DBC.Require(ModelManager != null);
-            return ((IModelManagerNode<INode>)ModelManagerNode).GetPreviousForBreadthFirst(this);
+            return ModelManagerNode.GetPreviousForBreadthFirst(this);
         } 
         #endregion
 
@@ -1046,7 +1046,7 @@ namespace Ixrorio.SimpleModel
         /// </summary>
         private void RebuildNodeTraversal()
         {
-            if (ModelManager != null) ((IModelManagerNode<INode>)ModelManagerNode).RebuildNodeTraversal();
+            if (ModelManager != null) ModelManagerNode.RebuildNodeTraversal();
         } 
 
         private Dictionary<string, object> GetTags()
