@@ -243,7 +243,7 @@ namespace Ixrorio.TemplateConverter
                 if (_app.Count <= 0)
                     return null;
 
-                return _app.Model.GetRootNodes()[0] as INode;
+                return _app.Model.GetRootNodes()[0];
             }
         }
 
