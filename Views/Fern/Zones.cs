@@ -125,7 +125,7 @@ namespace Ixrorio.Views.Fern  {
 				Point testPoint;
 				FernBox fernBox = base.Canvas.DraggedEntity as FernBox;
 				if (fernBox != null)
-					testPoint = ((Entity)fernBox).DraggedPoint;
+					testPoint = fernBox.DraggedPoint;
 				else
 					testPoint = base.Canvas.Mouse.Location;
 
