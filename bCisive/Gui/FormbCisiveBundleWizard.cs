@@ -93,11 +93,8 @@ public class FormbCisiveBundleWizard : FormBundleWizardBase
         var view = App.CurrentView as FernView;
         // Scans controllers in order and stops at the first one whose hyperlink is a local file;
         // one match is enough to turn the flag on.
-        foreach (var controller in view.ControllerManager.Controllers)
+        foreach (ControllerNode node in view.ControllerManager.Controllers)
         {
-            // This is an explicit cast, so every controller in the manager must be a
-            // `ControllerNode` or the cast throws `InvalidCastException`.
-            var node = (ControllerNode)controller;
             if (node.Abstraction.Hyperlink.IsLocalFile)
             {
                 this.fileAddsAvailable = true;
