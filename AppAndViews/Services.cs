@@ -55,7 +55,7 @@ namespace Ixrorio.AppAndViews
         public static Size RescaleToArea(int width, int height, int area)
         {
             DBC.Require(width > 0 && height > 0 && area > 0);
-            double scale = Math.Sqrt((double)area / ((double)width * height));
+            double scale = Math.Sqrt(area / ((double)width * height));
             int w = Math.Max(1, (int)Math.Floor(width * scale));
             int h = Math.Max(1, (int)Math.Floor(height * scale));
             while ((long)w * h > area)
