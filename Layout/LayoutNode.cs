@@ -417,12 +417,12 @@ namespace Ixrorio.Layout
         /// </summary>
         public static List<LayoutNode> NextLevel(List<LayoutNode> thisLevel)
         {
-            List<LayoutNode> L = new List<LayoutNode>();
+            List<LayoutNode> nextLevel = new List<LayoutNode>();
 
             foreach (LayoutNode currentNode in thisLevel)
-                L.AddRange(currentNode.Children);
+                nextLevel.AddRange(currentNode.Children);
 
-            return L;
+            return nextLevel;
         }
 
         /// <summary>

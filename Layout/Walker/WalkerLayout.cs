@@ -327,19 +327,19 @@ namespace Ixrorio.Layout.Walker
                 if (change > 0)
                 {
                     LayoutNode pointer = null;
-                    int nMW = 0;
+                    int siblingsToShift = 0;
 
                     pointer = node;
-                    nMW = 0;
+                    siblingsToShift = 0;
                     while (pointer != null && pointer != rightAncestor)
                     {
-                        nMW++;
+                        siblingsToShift++;
                         pointer = pointer.LayoutInfo.LeftSibling;
                     }
 
                     if (pointer != null)
                     {
-                        int chg = change / nMW;
+                        int chg = change / siblingsToShift;
                         pointer = node;
                         while (pointer != rightAncestor)
                         {
