@@ -120,7 +120,7 @@ namespace Ixrorio.TemplateConverter
             string ext = Path.GetExtension(path);
             if (ext == _app.InstanceServices.DocumentType.FileExtension) {
                 LoadFile(path);
-            } else if (ext == Constants.TEMPLATE_FILE_EXT || ext == ".rtnlt") {
+            } else if (ext == Constants.TEMPLATE_FILE_EXT || ext == Constants.RATIONALE_TEMPLATE_FILE_EXT) {
                 // As opening another file does: a changed document is offered for saving first; Cancel leaves the document and the editor as they were.
                 if (_app.InstanceServices.InteractiveClose() == IxrorioDialogResult.Cancel)
                     return;
@@ -289,11 +289,11 @@ namespace Ixrorio.TemplateConverter
             left = (w - targetW) / 2;
             top = (h - targetH) / 2;
 
-            Graphics image2 = Graphics.FromImage(result);
-            image2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            image2.Clear(Color.Transparent);
-            image2.DrawImage(image, left, top, targetW, targetH);
-            image2.Dispose();
+            Graphics graphics = Graphics.FromImage(result);
+            graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            graphics.Clear(Color.Transparent);
+            graphics.DrawImage(image, left, top, targetW, targetH);
+            graphics.Dispose();
             using (result)
                 return GenerateEmbeddableImage(result);
         }

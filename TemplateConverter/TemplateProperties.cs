@@ -324,11 +324,11 @@ namespace Ixrorio.TemplateConverter
             left = (w - targetW) / 2;
             top = (h - targetH) / 2;
 
-            Graphics image2 = Graphics.FromImage(result);
-            image2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            image2.Clear(Color.Transparent);
-            image2.DrawImage(image, left, top, targetW, targetH);
-            image2.Dispose();
+            Graphics graphics = Graphics.FromImage(result);
+            graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            graphics.Clear(Color.Transparent);
+            graphics.DrawImage(image, left, top, targetW, targetH);
+            graphics.Dispose();
             using (result)
                 return GenerateEmbeddableImage(result);
         }
