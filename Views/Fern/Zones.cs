@@ -659,8 +659,8 @@ namespace Ixrorio.Views.Fern  {
 				while (targetAbs.ChildCount > draggedClump.Count) {
 					INode bump = targetAbs[draggedClump.Count];
 					App.DetachFromParent (bump, false);
-					INode target2 = draggedAbstraction.Flavor.GetAttachTarget(bump);
-					App.AttachToNewParent(bump, target2, target2.ChildCount);
+					INode newParent = draggedAbstraction.Flavor.GetAttachTarget(bump);
+					App.AttachToNewParent(bump, newParent, newParent.ChildCount);
 				}
 				// We don't send a relayout command, so clean up presentation data now
                 App.LayoutAllViews(draggedAbstraction.MyRoot);
