@@ -131,12 +131,12 @@ namespace Ixrorio.Commands
 			{
 				this.MakeDirty();   // Any command added will result in the document being dirty from now.
 
-				bool justjam = false;
+				bool cannotUndo = false;
 
 				// A command that cannot be undone is still appended, then the whole list is wiped
 				// below, so nothing before it stays undoable.
 				if (!cmd.CanUndo()) // commands that cannot be undone will clear the command list.
-					justjam = true;
+					cannotUndo = true;
 
 				// Adding after some undos discards the redo part: with 5 commands and cmdpos 3,
 				// indices 4 and 3 are removed before the append.
@@ -158,7 +158,7 @@ namespace Ixrorio.Commands
 
 				// The new command becomes the next one to undo, and nothing is left to redo.
 				this.cmdpos = this.cmdstack.Count;
-				if (justjam)
+				if (cannotUndo)
 				{
 					// Clearing also resets the block level to 0 and raises the update event
 					// itself.
