@@ -27,7 +27,7 @@ namespace Ixrorio.PowerPoint.View
     /// </summary>
     public event ItemIndexChangedEventHandler ItemIndexChanged;
 
-		private const int WM_SCROLL = 277;
+		private const int WM_VSCROLL = 277;
 
     /// <summary>
     /// The color of the insertion indicator.
@@ -205,9 +205,9 @@ namespace Ixrorio.PowerPoint.View
 
 		private void ScrollControl(int direction)
 		{
-			// Sends WM_SCROLL to the control's own window, with the direction as wParam and 0 as
+			// Sends WM_VSCROLL to the control's own window, with the direction as wParam and 0 as
 			// lParam.
-			SendMessage(Handle, WM_SCROLL, (IntPtr) direction, 0);
+			SendMessage(Handle, WM_VSCROLL, (IntPtr) direction, 0);
 		}
 
     // This method checks if the item is allowed to be dropped on the destination location
