@@ -1156,7 +1156,7 @@ namespace Ixrorio.SimpleModel
 		/// PRIVATE!  Change this node's flavor.  Low level operation.  Beware ramifications.
 		/// </summary>
 		/// <param name="flavor"></param>
-		private void Privwate_ChangeFlavor(IFlavor flavor)
+		private void Private_ChangeFlavor(IFlavor flavor)
 		{
 			DBC.Require(flavor != null,
 			   "REASON: This node had a virgin flavor or an empty flavor assigned.  Neither is allowed by design.");
@@ -1200,7 +1200,7 @@ namespace Ixrorio.SimpleModel
             if (flavor != initFlavor)
             {
 
-                Privwate_ChangeFlavor(ModelManagerNode.FlavorFactory.Create(this,flavor));
+                Private_ChangeFlavor(ModelManagerNode.FlavorFactory.Create(this,flavor));
                 
                 this.EditPrompt = null;
                 if (initFlavor == NodeFlavor.RolePlayMap)
