@@ -155,19 +155,19 @@ namespace Ixrorio.App
             return File.Exists(local) && instanceServices.CloseAndOpen(local);
         }
 
-        public string GetDuplicateScript(IView view, INode node, bool rescursive)
+        public string GetDuplicateScript(IView view, INode node, bool recursive)
         {
-            return GetDuplicateScript(view, node, rescursive, true, true);
+            return GetDuplicateScript(view, node, recursive, true, true);
         }
 
         /// <summary>
         /// A script that makes a copy of node (with its branch when recursive). The copy of a box
         /// comes in a map of its own; the images it shows are registered first.
         /// </summary>
-        public string GetDuplicateScript(IView view, INode node, bool rescursive, bool optimise, bool includeImageRegistration)
+        public string GetDuplicateScript(IView view, INode node, bool recursive, bool optimise, bool includeImageRegistration)
         {
             DBC.Require(node != null);
-            List<IContentLine> lines = node.ToScript("c", optimise, rescursive);
+            List<IContentLine> lines = node.ToScript("c", optimise, recursive);
             if (!node.IsRoot && lines.Count > 0 && lines[0].MethodName == "same_page")
             {
                 lines[0].MethodName = "svc_node_flavor";
@@ -177,7 +177,7 @@ namespace Ixrorio.App
             if (includeImageRegistration)
             {
                 List<string> keys = new List<string>();
-                foreach (INode n in rescursive ? node.DepthFirst : new INode[] { node })
+                foreach (INode n in recursive ? node.DepthFirst : new INode[] { node })
                     if (n.ImageKey != string.Empty && !keys.Contains(n.ImageKey) && ImageCache.GetEmbeddableImage(n.ImageKey) != null)
                     {
                         keys.Add(n.ImageKey);

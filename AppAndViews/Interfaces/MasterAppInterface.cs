@@ -152,8 +152,8 @@ namespace Ixrorio.AppAndViews.Interfaces
 
         void SetTint(INode node, int tint);
         void SetTint(INode node, int tint, bool repeatable);
-        string GetDuplicateScript(IView view, INode node, bool rescursive);
-        string GetDuplicateScript(IView view, INode node, bool rescursive, bool optimise, bool includeImageRegistration);
+        string GetDuplicateScript(IView view, INode node, bool recursive);
+        string GetDuplicateScript(IView view, INode node, bool recursive, bool optimise, bool includeImageRegistration);
 
         /// <summary>
         /// Execute the script in the given template to copy the template to the map.
